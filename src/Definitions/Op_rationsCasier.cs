@@ -9,7 +9,7 @@ namespace DraroNo.Definitions
     // Utilitaire de gestion des chaînes utilisées lors de l'exécution des opérations sur le casier.
     public static class OpérationsCasier
     {
-        public const string FORMAT_DATE = "yyyy/MM/dd HH:mm";
+        public const string FORMAT_DATE = "yyyy-MM-dd HH:mm";
         /// <summary>
         /// Wine ids are "V-" followed by hex digits and hyphens; this pattern serves both
         /// extraction and replacement.
@@ -41,8 +41,8 @@ namespace DraroNo.Definitions
         }
 
         /// <summary>
-        /// The pattern expects dashes, while FORMAT_DATE has slashes. TryParseExact with a null
-        /// provider uses the current culture, so "/" is that culture's date separator.
+        /// The pattern and FORMAT_DATE both expect dashes; the invariant culture keeps the parse
+        /// independent of the machine's date separator.
         /// </summary>
         public static DateTime? ExtraireDate(string op)
         {
@@ -54,7 +54,7 @@ namespace DraroNo.Definitions
             if (match.Success)
             {
                 DateTime dateTime;
-                if (DateTime.TryParseExact(match.Value, FORMAT_DATE, null, DateTimeStyles.None, out dateTime))
+                if (DateTime.TryParseExact(match.Value, FORMAT_DATE, CultureInfo.InvariantCulture, DateTimeStyles.None, out dateTime))
                     return dateTime;
             }
             return null;
