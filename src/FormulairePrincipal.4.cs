@@ -5,11 +5,10 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
-using static System.Runtime.InteropServices.JavaScript.JSType;
 using DraroNo.Cartes;
 using DraroNo.Definitions;
 using DraroNo.Formulaires;
-using Journalisation;
+using static DraroNo.Journalisation;
 
 namespace DraroNo
 {

@@ -2,7 +2,6 @@ using DraroNo.Archivage;
 using DraroNo.Cartes;
 using DraroNo.Definitions;
 using DraroNo.Formulaires;
-using DraroNo.Listes;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;

@@ -461,7 +461,7 @@ namespace DraroNo
 
         private void aideToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormulaireAide.Afficher(null);
+            FormulaireAide.Afficher((string?)null);
         }
 
         private void aideProposToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,7 +1,6 @@
 using DraroNo.Cartes;
-using DraroNo.Class;
 using DraroNo.Definitions;
-using DraroNo.Definitions.Évaluation;
+using static DraroNo.Definitions.Évaluation;
 using DraroNo.Formulaires;
 using DraroNo.Localisation;
 using System;
@@ -45,8 +44,8 @@ public partial class FormulairePrincipal : Form
         List<(Carte carte,
             ToolStripMenuItem parGridone, ToolStripMenuItem parGridone2)> mappage =
         [
-            ( new CarteDeCasier(null, null), casiersTriAscendantParToolStripMenuItem, casiersTriDescendantParToolStripMenuItem),
-            ( new CarteDeVin(null, null), vinsTriAscendantParToolStripMenuItem, vinsTriDescendantParToolStripMenuItem),
+            ( new CarteDeCasier(null, null, 0), casiersTriAscendantParToolStripMenuItem, casiersTriDescendantParToolStripMenuItem),
+            ( new CarteDeVin(null, null, 0), vinsTriAscendantParToolStripMenuItem, vinsTriDescendantParToolStripMenuItem),
             ( new CarteDeAcquisition(null, null), acquisitionsTriAscendantParToolStripMenuItem, acquisitionsTriDescendantParToolStripMenuItem)
         ];
 

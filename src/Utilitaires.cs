@@ -488,7 +488,7 @@ public static class Utilitaires
   {
     try
     {
-      Process.Start("notepad.exe", new[] { nomFichier });
+      Process.Start("notepad.exe", nomFichier);
       return true;
     }
     catch(Exception e)
