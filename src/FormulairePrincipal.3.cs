@@ -18,7 +18,7 @@ namespace DraroNo
         /// <summary>
         /// Obtient le coffre aux archives.
         /// </summary>
-        public Archivage.Dépôt DépôtArchives { get; } = new Archivage.Dépôt();
+        public Archivage.Dépôt DépôtArchives => dépôtArchives!;
 
         /// <summary>
         /// Obtient ou fixe l'objet du cellier.
@@ -29,12 +29,26 @@ namespace DraroNo
             set
             {
                 cellier = value;
+                Carte.SetCellier(value);
+                configurerDépôts(value.NomDeFichier);
+                messagesNotifications.Clear();
+                notificationsApogéesÉchus(messagesNotifications);
                 // Setting a new cellar refreshes the grids at once so they never show the previous
                 // cellar's data.
                 rafraîchirContenuGrilles();
             }
         }
-        private string? Hint { get; set; } = null;
+        private string? Hint
+        {
+            get => hintOriginalText;
+            set
+            {
+                // The hint shows in the status bar and scrolls when it is wider than its label.
+                hintOriginalText = value;
+                hintToolStripStatusLabel.Text = value;
+                activerEffetMarqueeHintAuBesoin();
+            }
+        }
 
         #endregion
         #region "Évènements"

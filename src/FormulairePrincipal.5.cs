@@ -291,6 +291,13 @@ public partial class FormulairePrincipal : Form
       //
       dépôtArchives.ChangerBaseDeFichiers(nomFichiers, transfert);
     }
+    // Le journal suit le fichier du cellier ; sa notification tient le libellé J à jour.
+    Utilitaires.AttribuerFichierJournalisation(nomFichiers, notificationJournalisation);
+    notificationJournalisation();
+  }
+  private void notificationJournalisation()
+  {
+    étatJournalisationToolStripStatusLabel.Enabled = Utilitaires.FichierJournalisation != null;
   }
   private void notificationsApogéesÉchus(List<string> messages)
   {

@@ -12,6 +12,39 @@ namespace DraroNo;
 
 public partial class FormulairePrincipal : Form
 {
+    private Cellier cellier;
+    private Archivage.Dépôt? dépôtArchives;
+    private readonly PileModifications pileModifications = new();
+    private readonly Dictionary<int, string> hints = new();                                 // Textes d'aide par code de hachage du composant
+    private string? cellierSnapshot;
+    private bool annulerDémarrage;
+    private bool premièreActivation = true;
+    private bool suspendreAffichageDeSélections;
+    private int? dataGridViewEntêteColonneCliquée;
+    private readonly List<int> indexesTâchesAffichés = new();
+    private readonly List<string> messagesNotifications = new();
+    private string? hintOriginalText;
+    private string? hintMarqueeText;
+    private readonly System.Windows.Forms.Timer hintMarqueeStartDelayTimer = new() { Interval = 1500 };
+    private readonly System.Windows.Forms.Timer hintMarqueeScrollTimer = new() { Interval = 150 };
+
+    public FormulairePrincipal()
+    {
+        InitializeComponent();
+        initialiserWidgets();
+
+        hintMarqueeStartDelayTimer.Tick += hintMarqueeStartDelayTimer_Tick;
+        hintMarqueeScrollTimer.Tick += hintMarqueeScrollTimer_Tick;
+        pileModifications.ModifiéeDéléguée = déléguéeNotification;
+    }
+
+    /// <summary>
+    /// Les fichiers qui composent le cellier courant : son fichier et ceux de son dépôt d'archives.
+    /// </summary>
+    public List<string> FichiersDuCellier =>
+        new[] { Cellier.NomDeFichier, DépôtArchives.FichierIndex, DépôtArchives.FichierTexte }
+            .Where(f => f != null && File.Exists(f)).Select(f => f!).ToList();
+
     private void initialiserWidgets()
     {
         // Header visual styles are turned off so the custom header colours apply. Setting
@@ -355,6 +388,20 @@ public partial class FormulairePrincipal : Form
         // against the restored layout.
         Utilitaires.RécupérerÉtat(this);
         récupérerÉtat();
+
+        // Sans cellier restauré, l'utilisateur choisit d'en ouvrir ou d'en créer un ; s'il annule, le
+        // programme se termine.
+        if (Cellier == null)
+        {
+            FormulaireChoisirCellier choix = new();
+            if (choix.ShowDialog() != DialogResult.OK || choix.Cellier == null)
+            {
+                annulerDémarrage = true;
+                BeginInvoke(new MethodInvoker(Close));
+                return;
+            }
+            Cellier = choix.Cellier;
+        }
 
         Localiser();
 
