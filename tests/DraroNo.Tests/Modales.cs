@@ -1,0 +1,25 @@
+namespace DraroNo.Tests;
+
+/// <summary>
+/// Sous Xvfb personne ne répond aux boîtes de message ni aux dialogues modaux : pendant l'action,
+/// une minuterie ferme chaque fenêtre modale qui s'ouvre et retient son titre.
+/// </summary>
+static class Modales
+{
+    public static List<string> Fermer(Action action, Func<Form, bool>? répondre = null)
+    {
+        var titres = new List<string>();
+        using var minuterie = new System.Windows.Forms.Timer { Interval = 50 };
+        minuterie.Tick += (_, _) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            {
+                titres.Add(f.Text);
+                if (répondre == null || !répondre(f)) f.Close();
+            }
+        };
+        minuterie.Start();
+        action();
+        return titres;
+    }
+}
