@@ -157,7 +157,7 @@ namespace DraroNo.Formulaires
         //--------------------------------------------------------------------
         // Internal
         //------------------------------------
-        private static string urlRacine => Application.StartupPath! + "Web\\" + Traduction.CodeLangueActive;
+        private static string urlRacine => Application.StartupPath! + "\\Web\\" + Traduction.CodeLangueActive;
         private static string urlDocumentation => urlRacine + "\\documentation";
         private WebBrowser? webBrowser;
         private List<string> catégories = new List<string>();
