@@ -31,9 +31,6 @@ namespace DraroNo.Formulaires
             this.paysLabel = new System.Windows.Forms.Label();
             this.paysComboBox = new System.Windows.Forms.ComboBox();
             this.dataGridView = new System.Windows.Forms.DataGridView();
-            this.régionColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.couleurColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.catégorieColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.fermerButton = new System.Windows.Forms.Button();
             this.aideButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize) (this.dataGridView)).BeginInit();
@@ -68,44 +65,20 @@ namespace DraroNo.Formulaires
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.régionColumn,
-            this.couleurColumn,
-            this.catégorieColumn});
             this.dataGridView.Location = new System.Drawing.Point(12, 41);
             this.dataGridView.MultiSelect = false;
             this.dataGridView.Name = "dataGridView";
             this.dataGridView.ReadOnly = true;
-            this.dataGridView.RowHeadersVisible = false;
-            this.dataGridView.Size = new System.Drawing.Size(860, 379);
+            this.dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
+            this.dataGridView.Size = new System.Drawing.Size(1000, 379);
             this.dataGridView.TabIndex = 2;
-            // 
-            // régionColumn
-            // 
-            this.régionColumn.Frozen = true;
-            this.régionColumn.HeaderText = "Région";
-            this.régionColumn.Name = "régionColumn";
-            this.régionColumn.ReadOnly = true;
-            // 
-            // couleurColumn
-            // 
-            this.couleurColumn.Frozen = true;
-            this.couleurColumn.HeaderText = "Couleur";
-            this.couleurColumn.Name = "couleurColumn";
-            this.couleurColumn.ReadOnly = true;
-            // 
-            // catégorieColumn
-            // 
-            this.catégorieColumn.Frozen = true;
-            this.catégorieColumn.HeaderText = "Catégorie";
-            this.catégorieColumn.Name = "catégorieColumn";
-            this.catégorieColumn.ReadOnly = true;
+            this.dataGridView.TopLeftHeaderCell.Value = "Région";
             // 
             // fermerButton
             // 
             this.fermerButton.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.fermerButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.fermerButton.Location = new System.Drawing.Point(797, 426);
+            this.fermerButton.Location = new System.Drawing.Point(937, 426);
             this.fermerButton.Name = "fermerButton";
             this.fermerButton.Size = new System.Drawing.Size(75, 23);
             this.fermerButton.TabIndex = 3;
@@ -116,7 +89,7 @@ namespace DraroNo.Formulaires
             // aideButton
             // 
             this.aideButton.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.aideButton.Location = new System.Drawing.Point(716, 426);
+            this.aideButton.Location = new System.Drawing.Point(856, 426);
             this.aideButton.Name = "aideButton";
             this.aideButton.Size = new System.Drawing.Size(75, 23);
             this.aideButton.TabIndex = 4;
@@ -129,7 +102,7 @@ namespace DraroNo.Formulaires
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.fermerButton;
-            this.ClientSize = new System.Drawing.Size(884, 461);
+            this.ClientSize = new System.Drawing.Size(1024, 461);
             this.Controls.Add(this.aideButton);
             this.Controls.Add(this.fermerButton);
             this.Controls.Add(this.dataGridView);
@@ -152,9 +125,6 @@ namespace DraroNo.Formulaires
         private System.Windows.Forms.Label paysLabel;
         private System.Windows.Forms.ComboBox paysComboBox;
         private System.Windows.Forms.DataGridView dataGridView;
-        private System.Windows.Forms.DataGridViewTextBoxColumn régionColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn couleurColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn catégorieColumn;
         private System.Windows.Forms.Button fermerButton;
         private System.Windows.Forms.Button aideButton;
     }

@@ -10,6 +10,7 @@ public partial class FormulaireMillésimes : Form
     /// Country ids of the combo box items, in the same order.
     /// </summary>
     private readonly List<int> listeIdPays = new List<int>();
+    private DataGridViewCell? celluleDuVin;
 
     public FormulaireMillésimes(Vin? vin)
     {
@@ -33,6 +34,11 @@ public partial class FormulaireMillésimes : Form
         Localiser();
     }
 
+    protected override void OnShown(EventArgs e)
+    {
+        sélectionnerCelluleDuVin();
+    }
+
     protected override void OnFormClosing(FormClosingEventArgs e)
     {
         Utilitaires.SauvegarderÉtat(this);
@@ -45,14 +51,13 @@ public partial class FormulaireMillésimes : Form
     }
 
     /// <summary>
-    /// One row per region, colour and category, one column per year, newest first. The wine's
-    /// region and year are highlighted and their cell made current.
+    /// One row per region, colour and category (named in the row header), one column per year,
+    /// newest first. The wine's region and year are highlighted and their cell made current.
     /// </summary>
     private void afficher(int idPays)
     {
         dataGridView.Rows.Clear();
-        while (dataGridView.Columns.Count > 3)
-            dataGridView.Columns.RemoveAt(3);
+        dataGridView.Columns.Clear();
 
         bool paysDuVin = vin != null && vin.Pays == idPays;
         List<int> années = Millésime.Années(idPays);
@@ -67,23 +72,25 @@ public partial class FormulaireMillésimes : Form
         }
 
         string? régionDuVin = vin?.Région?.ToLower().Replace(" ", "");
-        DataGridViewCell? celluleDuVin = null;
+        celluleDuVin = null;
         foreach (Millésime mil in Millésime.Millésimes(idPays).OrderBy(m => m.Couleur).ThenBy(m => m.Catégorie).ThenBy(m => m.Région))
         {
             int idRégion = Traduction.RégionDePays(idPays, mil.Région)!.Value;
-            var valeurs = new List<object> { mil.Région, mil.Couleur.ToLocalizedString(), mil.Catégorie.ToLocalizedString() };
+            var valeurs = new List<object>();
             foreach (int année in années)
                 valeurs.Add(Millésime.Cote(idPays, idRégion, mil.Couleur, mil.Catégorie, année).ToLocalizedString());
             var rangée = dataGridView.Rows[dataGridView.Rows.Add(valeurs.ToArray())];
+            rangée.HeaderCell.Value = $"{mil.Région} ({mil.Couleur.ToLocalizedString().ToLower()}, {mil.Catégorie.ToLocalizedString().ToLower()})";
 
-            // Comme ÉvaluationMillésimique : région sans égard à la casse ni aux espaces, couleur et catégorie du vin s'il les a.
+            // Comme ÉvaluationMillésimique : région sans égard à la casse ni aux espaces ; couleur et
+            // catégorie du vin s'il les a.
             if (paysDuVin && régionDuVin == mil.Région.ToLower().Replace(" ", "")
                 && (vin!.Couleur == null || vin.Couleur == mil.Couleur) && (vin.Catégorie == null || vin.Catégorie == mil.Catégorie))
             {
                 rangée.DefaultCellStyle.BackColor = Color.LightYellow;
-                rangée.DefaultCellStyle.Font = new Font(dataGridView.Font, FontStyle.Bold);
-                int colonne = vin.Millésime == null ? -1 : 3 + années.IndexOf(vin.Millésime.Value);
-                if (colonne >= 3 && celluleDuVin == null)
+                rangée.DefaultCellStyle.Font = rangée.HeaderCell.Style.Font = new Font(dataGridView.Font, FontStyle.Bold);
+                int colonne = vin.Millésime == null ? -1 : années.IndexOf(vin.Millésime.Value);
+                if (colonne >= 0 && celluleDuVin == null)
                 {
                     celluleDuVin = rangée.Cells[colonne];
                     celluleDuVin.Style.BackColor = Color.Gold;
@@ -91,6 +98,17 @@ public partial class FormulaireMillésimes : Form
             }
         }
 
+        dataGridView.AutoResizeColumns();
+        dataGridView.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+        if (Visible)
+            sélectionnerCelluleDuVin();
+    }
+
+    /// <summary>
+    /// Made current only once the grid is shown, so that it scrolls to a laid-out grid.
+    /// </summary>
+    private void sélectionnerCelluleDuVin()
+    {
         if (celluleDuVin != null)
             dataGridView.CurrentCell = celluleDuVin;
         else

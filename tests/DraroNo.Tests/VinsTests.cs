@@ -5,6 +5,10 @@ using DraroNo.Localisation;
 using static DraroNo.Definitions.Millésime;
 using static DraroNo.Definitions.Vin;
 
+// Les classes de test ne tournent pas en parallèle : le programme est fait pour un seul fil (par
+// exemple le dictionnaire des pays de Traduction, chargé au premier accès, sans verrou).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DraroNo.Tests;
 
 /// <summary>
@@ -79,11 +83,13 @@ public class VinsTests
     public void Millésimes_PartDuPaysDuVinEtMarqueSaCellule()
     {
         using var formulaire = new FormulaireMillésimes(Bordeaux(2015));
+        formulaire.Show();
         Assert.Equal("France", Champ<ComboBox>(formulaire, "paysComboBox").Text);
         var cellule = Champ<DataGridView>(formulaire, "dataGridView").CurrentCell;
         Assert.Equal("Exceptionnel", cellule.Value);
         Assert.Equal("2015", cellule.OwningColumn.HeaderText);
-        Assert.Equal("Bordeaux", cellule.OwningRow.Cells[0].Value);
+        Assert.Equal("Bordeaux (rouge, tranquille)", cellule.OwningRow.HeaderCell.Value);
+        formulaire.Close();
     }
 
     [Fact]
