@@ -31,6 +31,11 @@ public partial class FormulaireRequêteIA : Form
     {
         InitializeComponent();
         platLabel.Visible = platTextBox.Visible = false;
+        // La question prend la place laissée par le plat.
+        int décalage = questionLabel.Top - platLabel.Top;
+        questionLabel.Top -= décalage;
+        questionTextBox.Top -= décalage;
+        questionTextBox.Height += décalage;
         questionTextBox.Text = string.Format(Utilitaires.Localiser(322, "Que sais-tu du vin {0} ? Décris son producteur, son terroir, son style, son potentiel de garde et les plats qu'il accompagne bien."), décrire(vin));
     }
 
