@@ -507,6 +507,8 @@ public partial class FormulairePrincipal : Form
   }
   protected override void Dispose(bool disposing)
   {
+    // Les grilles effacent leur sélection en se libérant : les panneaux ne sont plus à redessiner.
+    suspendreAffichageDeSélections = true;
     if (disposing && components != null)
     {
       components.Dispose();

@@ -47,8 +47,10 @@ public class FenêtrePrincipaleTests : IDisposable
     {
         Assert.Same(Champ<Archivage.Dépôt>("dépôtArchives"), fenêtre.DépôtArchives);
         Assert.True(fenêtre.DépôtArchives.Ajouter("fiche archivée", out int? index));
-        Assert.True((bool)typeof(FormulairePrincipal).GetMethod("sauvegarderCellier", BindingFlags.NonPublic | BindingFlags.Instance)!
-            .Invoke(fenêtre, new object?[] { true, null })!);
+        bool sauvegardé = false;
+        var titres = Modales.Fermer(() => sauvegardé = (bool)typeof(FormulairePrincipal)
+            .GetMethod("sauvegarderCellier", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(fenêtre, new object?[] { true, null })!);
+        Assert.True(sauvegardé, string.Join(" / ", titres));
         Assert.Equal("fiche archivée", fenêtre.DépôtArchives.Récupérer(index!.Value));
         Assert.Contains(fenêtre.DépôtArchives.FichierTexte, fenêtre.FichiersDuCellier);
         Assert.StartsWith(Path.Combine(dossier, "cave"), fenêtre.DépôtArchives.FichierTexte);

@@ -1,3 +1,6 @@
+// Les tests touchent des fenêtres et des états statiques (Traduction, Carte, réglages) : un à la fois.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DraroNo.Tests;
 
 /// <summary>
@@ -19,7 +22,12 @@ static class Modales
             }
         };
         minuterie.Start();
-        action();
+        // Le journal rappelle sa notification dans le contexte courant : celui de xunit attendrait
+        // à la fin du test une boucle de messages qui ne tourne plus ; celui de Windows Forms la reçoit.
+        var contexte = SynchronizationContext.Current;
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        try { action(); }
+        finally { SynchronizationContext.SetSynchronizationContext(contexte); }
         return titres;
     }
 }

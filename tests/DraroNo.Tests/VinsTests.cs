@@ -7,7 +7,6 @@ using static DraroNo.Definitions.Vin;
 
 // Les classes de test ne tournent pas en parallèle : le programme est fait pour un seul fil (par
 // exemple le dictionnaire des pays de Traduction, chargé au premier accès, sans verrou).
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DraroNo.Tests;
 
