@@ -6,9 +6,6 @@ namespace DraroNo.Tests;
 
 public class ModèleTests
 {
-    // Traduction shows a message box once when it finds no language catalogue.
-    static ModèleTests() => Modales.Fermer(() => Utilitaires.Localiser(0));
-
     static Vin NouveauVin(string nom) => new Vin { Nom = nom, Millésime = 2015 };
 
     static string Temporaire() => Path.Combine(Path.GetTempPath(), "modele_" + Guid.NewGuid().ToString("N"));
