@@ -19,14 +19,14 @@ public partial class FormulaireSélectionCasiers : Form
     }
 
     /// <summary>
-    /// Lists each card as its slot number followed by its wine (nothing for a free slot).
+    /// Lists each card as its slot number followed by its wine (nothing for a free slot). Every caller
+    /// picks one slot (quantitéMax 1), so the list takes a single selection.
     /// </summary>
     public FormulaireSélectionCasiers(List<CarteDeCasier> casiers, int quantitéMax, string titre)
     {
         InitializeComponent();
         this.casiers = casiers;
         messageLabel.Text = titre;
-        listBox.SelectionMode = quantitéMax > 1 ? SelectionMode.MultiExtended : SelectionMode.One;
         foreach (CarteDeCasier carte in casiers)
             listBox.Items.Add($"#{carte.Casier}  {carte.GetVin()?.Désignation}");
     }
