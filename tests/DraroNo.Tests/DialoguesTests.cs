@@ -2,9 +2,6 @@ using System.Reflection;
 using DraroNo.Definitions;
 using DraroNo.Formulaires;
 
-// Les fenêtres de Mono ne supportent pas deux fils d'interface à la fois : les classes de tests passent l'une après l'autre.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DraroNo.Tests;
 
 /// <summary>
