@@ -53,9 +53,9 @@ namespace DraroNo.Formulaires
             // 
             sélectionnerButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             sélectionnerButton.Enabled = false;
-            sélectionnerButton.Location = new Point(551, 405);
+            sélectionnerButton.Location = new Point(521, 405);
             sélectionnerButton.Name = "sélectionnerButton";
-            sélectionnerButton.Size = new Size(75, 44);
+            sélectionnerButton.Size = new Size(105, 44);
             sélectionnerButton.TabIndex = 44;
             sélectionnerButton.Text = "Sélectionner";
             sélectionnerButton.UseVisualStyleBackColor = true;
