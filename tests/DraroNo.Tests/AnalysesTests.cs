@@ -4,19 +4,9 @@ using DraroNo.Formulaires;
 
 namespace DraroNo.Tests;
 
-[Collection("Formulaires")]
-public class AnalysesTests : IDisposable
+public class AnalysesTests
 {
-    // Une boîte de message (ex. : catalogue de langues absent) bloquerait le test : toute fenêtre
-    // modale ouverte pendant un test est fermée.
-    private readonly System.Windows.Forms.Timer garde = new() { Interval = 500, Enabled = true };
-
-    public AnalysesTests()
-    {
-        garde.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-    }
-
-    public void Dispose() => garde.Dispose();
+    static AnalysesTests() => Modales.Fermer(() => Utilitaires.Localiser(0));
 
     private static object? champ(object o, string nom) =>
         o.GetType().GetField(nom, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(o);
