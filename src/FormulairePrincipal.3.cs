@@ -33,6 +33,7 @@ namespace DraroNo
                 configurerDépôts(value.NomDeFichier);
                 messagesNotifications.Clear();
                 notificationsApogéesÉchus(messagesNotifications);
+                rafraîchirListeTâches();
                 // Setting a new cellar refreshes the grids at once so they never show the previous
                 // cellar's data.
                 rafraîchirContenuGrilles();
