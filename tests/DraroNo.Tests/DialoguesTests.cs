@@ -1,4 +1,3 @@
-using System.Reflection;
 using DraroNo.Definitions;
 using DraroNo.Formulaires;
 
@@ -8,54 +7,9 @@ namespace DraroNo.Tests;
 /// Les dialogues des casiers et des fichiers, ouverts par les menus de la fenêtre principale sur un
 /// cellier de 6 casiers dont le casier #4 tient le seul vin.
 /// </summary>
-public class DialoguesTests : IDisposable
+public class DialoguesTests : FenêtreDeTest
 {
-    readonly string dossier = Path.Combine(Path.GetTempPath(), "drarono-" + Guid.NewGuid().ToString("N"));
-    readonly FormulairePrincipal fenêtre;
-    Cellier Cellier => fenêtre.Cellier;
-
-    public DialoguesTests()
-    {
-        Directory.CreateDirectory(dossier);
-        var cellier = new Cellier(6);
-        cellier.Insérer(new Vin { Nom = "Château Témoin", Millésime = 1990 }, indexDeCasier: 4);
-        string fichier = Path.Combine(dossier, "cave.drarono");
-        Assert.True(cellier.ToFile(fichier, true));
-        Properties.Settings.Default.FormulairePrincipalNomDeFichier = fichier;
-        fenêtre = new FormulairePrincipal();
-        Modales.Fermer(() => { fenêtre.Show(); Application.DoEvents(); });
-    }
-
-    public void Dispose()
-    {
-        Modales.Fermer(fenêtre.Close);
-        Directory.Delete(dossier, true);
-    }
-
-    object? Appeler(string méthode, params object[] arguments) =>
-        typeof(FormulairePrincipal).GetMethod(méthode, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(fenêtre, arguments);
-
-    /// <summary>
-    /// Lance la commande du menu (sur le casier sélectionné s'il y a lieu) et passe une fois son
-    /// dialogue T à répondre, qui le ferme ; toute autre fenêtre modale est fermée comme annulée.
-    /// </summary>
-    void Menu<T>(string commande, Action<Form> répondre, int? casier = null) where T : Form
-    {
-        if (casier != null)
-            Appeler("sélectionnerCasier", casier.Value);
-        var vus = new HashSet<Form>();
-        Modales.Fermer(() => Appeler(commande, fenêtre, EventArgs.Empty), f =>
-        {
-            if (f is not T || !vus.Add(f)) return false;
-            répondre(f);
-            return true;
-        });
-        Assert.Single(vus);
-    }
-
-    static T C<T>(Form f, string nom) where T : Control => (T)f.Controls.Find(nom, true)[0];
-
-    static void Cliquer(Form f, string bouton) => C<Button>(f, bouton).PerformClick();
+    public DialoguesTests() : base(c => c.Insérer(new Vin { Nom = "Château Témoin", Millésime = 1990 }, indexDeCasier: 4)) { }
 
     [Fact]
     public void Libérer_SortLaBouteilleÀLaDateConfirmée()
@@ -111,11 +65,11 @@ public class DialoguesTests : IDisposable
     [Fact]
     public void Tâches_CocherMarqueLaTâcheFaiteEtGardeLÉtapeDAnnulation()
     {
-        var pile = (PileModifications)typeof(FormulairePrincipal).GetField("pileModifications", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(fenêtre)!;
+        var pile = Champ<PileModifications>("pileModifications");
         int étapes = pile.Compte;
         int restantes = -1;
-        var liste = (CheckedListBox)typeof(FormulairePrincipal).GetField("tâchesCheckedListBox", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(fenêtre)!;
-        Appeler("rafraîchirListeTâches");
+        var liste = Champ<CheckedListBox>("tâchesCheckedListBox");
+        Assert.Equal(1, liste.Items.Count);
         Menu<FormulaireTâches>("casiersTâchesToolStripMenuItem_Click", f =>
         {
             C<CheckedListBox>(f, "tâchesCheckedListBox").SetItemChecked(0, true);

@@ -1,4 +1,3 @@
-using System.Reflection;
 using DraroNo.Definitions;
 
 namespace DraroNo.Tests;
@@ -6,32 +5,10 @@ namespace DraroNo.Tests;
 /// <summary>
 /// La fenêtre principale démarrée comme le programme la démarre, sur un cellier sauvegardé.
 /// </summary>
-public class FenêtrePrincipaleTests : IDisposable
+public class FenêtrePrincipaleTests : FenêtreDeTest
 {
-    readonly string dossier = Path.Combine(Path.GetTempPath(), "drarono-" + Guid.NewGuid().ToString("N"));
-    readonly string fichier;
-    readonly FormulairePrincipal fenêtre;
-
-    public FenêtrePrincipaleTests()
-    {
-        Directory.CreateDirectory(dossier);
-        fichier = Path.Combine(dossier, "cave.drarono");
-        var cellier = new Cellier(6);
-        // Un vin dont l'apogée est échue depuis longtemps.
-        cellier.Insérer(new Vin { Nom = "Château Témoin", Millésime = 1990, DébutApogée = 1995, FinApogée = 2000 });
-        Assert.True(cellier.ToFile(fichier, true));
-        Properties.Settings.Default.FormulairePrincipalNomDeFichier = fichier;
-        fenêtre = new FormulairePrincipal();
-        Modales.Fermer(() => { fenêtre.Show(); Application.DoEvents(); });
-    }
-
-    public void Dispose()
-    {
-        Modales.Fermer(fenêtre.Close);
-        Directory.Delete(dossier, true);
-    }
-
-    T Champ<T>(string nom) => (T)typeof(FormulairePrincipal).GetField(nom, BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(fenêtre)!;
+    // Un vin dont l'apogée est échue depuis longtemps.
+    public FenêtrePrincipaleTests() : base(c => c.Insérer(new Vin { Nom = "Château Témoin", Millésime = 1990, DébutApogée = 1995, FinApogée = 2000 })) { }
 
     [Fact]
     public void Démarrage_AfficheLesVinsDuCellierSauvegardé()
@@ -48,8 +25,7 @@ public class FenêtrePrincipaleTests : IDisposable
         Assert.Same(Champ<Archivage.Dépôt>("dépôtArchives"), fenêtre.DépôtArchives);
         Assert.True(fenêtre.DépôtArchives.Ajouter("fiche archivée", out int? index));
         bool sauvegardé = false;
-        var titres = Modales.Fermer(() => sauvegardé = (bool)typeof(FormulairePrincipal)
-            .GetMethod("sauvegarderCellier", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(fenêtre, new object?[] { true, null })!);
+        var titres = Modales.Fermer(() => sauvegardé = (bool)Appeler("sauvegarderCellier", true, null)!);
         Assert.True(sauvegardé, string.Join(" / ", titres));
         Assert.Equal("fiche archivée", fenêtre.DépôtArchives.Récupérer(index!.Value));
         Assert.Contains(fenêtre.DépôtArchives.FichierTexte, fenêtre.FichiersDuCellier);
