@@ -69,14 +69,14 @@ public class AnalysesOutilsTests : FenêtreDeTest
             var plats = C<ListBox>(accords, "platsListBox");
             var vins = C<ListBox>(accords, "vinsListBox");
             Assert.Equal(["Agneau", "Boeuf", "Poisson"], plats.Items.Cast<string>());
-            plats.SetSelected(1, true);
+            plats.SetSelected(2, true);
             SpinWait.SpinUntil(() => { Application.DoEvents(); return vins.Items.Count > 0; }, 5000);
-            Assert.Equal(["Château Témoin 1990"], vins.Items.Cast<object>().Select(v => v.ToString()));
+            Assert.Equal(["Riesling Témoin 2019"], vins.Items.Cast<object>().Select(v => v.ToString()));
             vins.SelectedIndex = 0;
             accords.Close();
         });
         var casiers = Champ<DataGridView>("casiersDataGridView");
-        Assert.Equal(1, ((CarteDeCasier)casiers.CurrentRow.DataBoundItem).Casier);
+        Assert.Equal(2, ((CarteDeCasier)casiers.CurrentRow.DataBoundItem).Casier);
     }
 
     [Fact]
