@@ -661,7 +661,7 @@ namespace DraroNo
 				return;
 			}
 			// The chat URL is handed to explorer so that it opens in the default browser.
-			Process.Start("explorer", urlChat.ToString());
+			Process.Start("explorer", urlChat.AbsoluteUri);
 		}
 
 		private void afficherFormulaireRequêteIA(List<Vin> vins)
@@ -683,7 +683,7 @@ namespace DraroNo
 			{
 				return;
 			}
-			Process.Start("explorer", urlChat.ToString());
+			Process.Start("explorer", urlChat.AbsoluteUri);
 		}
 
 		private void dataGridView_SelectionChanged(object sender, EventArgs e)

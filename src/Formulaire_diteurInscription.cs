@@ -1273,7 +1273,7 @@ namespace DraroNo
             }
 
             // Supporte requêtes dont l'adresse contient différents caractères accentués ou non- latins
-            Process.Start("explorer", requêteChatbotIa.ToString());
+            Process.Start("explorer", requêteChatbotIa.AbsoluteUri);
         }
 
         #endregion

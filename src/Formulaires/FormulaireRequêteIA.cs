@@ -20,7 +20,8 @@ public partial class FormulaireRequêteIA : Form
             string question = questionTextBox.Text.Trim();
             if (question.Length == 0)
                 return null;
-            return new Uri(ADRESSE_CHATBOT + Uri.EscapeDataString(question));
+            // EscapeDataString laisse l'apostrophe telle quelle ; échappée, l'adresse passe entière en argument.
+            return new Uri(ADRESSE_CHATBOT + Uri.EscapeDataString(question).Replace("'", "%27"));
         }
     }
 
