@@ -468,7 +468,7 @@ public static class Utilitaires
 
     try
     {
-      Process.Start(new ProcessStartInfo { FileName = uri2, UseShellExecute = true });
+      Process.Start("explorer", uri2);
     }
     catch (System.ComponentModel.Win32Exception noBrowser)
     {
