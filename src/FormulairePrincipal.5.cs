@@ -181,7 +181,7 @@ public partial class FormulairePrincipal : Form
       // failure. If it stays at 5, nothing was extracted and the status reads as complete failure.
       foreach (var nomFichier in archive.Entries)
       {
-        string cheminEtNomFichier = répertoireBackup + @"\" + nomFichier.Name;
+        string cheminEtNomFichier = Path.Combine(répertoireBackup, nomFichier.Name);
         try
         {
           nomFichier.ExtractToFile(cheminEtNomFichier, overwrite: true);
