@@ -270,7 +270,7 @@ public partial class FormulairePrincipal : Form
     }
     if (vin.Pays != null)
     {
-      localisation.Append((localisation.Length > 0 ? ",+" : "") + vin.Pays.ToString());
+      localisation.Append((localisation.Length > 0 ? ",+" : "") + Localisation.Traduction.PaysDuMonde[vin.Pays.Value].Nom);
     }
     Utilitaires.AfficherAdresseWeb(new Uri(@"http://google.com/maps?q=" + localisation.ToString()));
     return true;
