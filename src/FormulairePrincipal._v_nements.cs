@@ -29,6 +29,7 @@ namespace DraroNo
                     // The file is loaded before the current cellar is saved. A load failure
                     // therefore does not trigger a save attempt on its own.
                     recharger = new Cellier(openFileDialog.FileName);
+                    if (recharger.NomDeFichier == null) return; // Lecture échouée : le cellier courant reste.
                 }
             }
             else if (sender == fichierNouveauToolStripMenuItem)
