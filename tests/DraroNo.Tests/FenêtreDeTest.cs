@@ -29,7 +29,8 @@ public abstract class FenêtreDeTest : IDisposable
     public void Dispose()
     {
         Modales.Fermer(fenêtre.Close);
-        Directory.Delete(dossier, true);
+        // Le journal écrit dans un fil à part : une écriture en retard peut recréer son fichier pendant l'effacement.
+        for (int essai = 0; Directory.Exists(dossier); essai++) try { Directory.Delete(dossier, true); } catch (IOException) when (essai < 20) { Thread.Sleep(50); }
     }
 
     protected object? Appeler(string méthode, params object?[] arguments) =>
