@@ -202,10 +202,9 @@ public static class Utilitaires
 
     using (var original = new MemoryStream(Encoding.UTF8.GetBytes(chaîne)))
     using (var resultat = new MemoryStream())
-    using (var compresseur = new DeflateStream(resultat, CompressionLevel.Optimal))
     {
-      original.CopyTo(compresseur);
-      compresseur.Flush();
+      using (var compresseur = new DeflateStream(resultat, CompressionLevel.Optimal, true))
+        original.CopyTo(compresseur);
       compressé = resultat.ToArray();
     }
 

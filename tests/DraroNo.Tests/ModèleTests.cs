@@ -145,6 +145,29 @@ public class ModèleTests
     }
 
     [Fact]
+    public void ImageDÉtiquetteRelueAprèsÉcritureDuCellier()
+    {
+        Cellier cellier = new Cellier(1);
+        Vin vin = NouveauVin("Thêta");
+        using (Bitmap image = new Bitmap(40, 30))
+        {
+            using (Graphics g = Graphics.FromImage(image)) g.Clear(Color.Red);
+            vin.Étiquette = new Étiquette((Image)image.Clone(), new Size(1920, 1080));
+        }
+        cellier.Insérer(vin, null, null, 1);
+        string fichier = Temporaire() + ".drarono";
+
+        Assert.True(cellier.ToFile(fichier, true));
+        Cellier relu = new Cellier(fichier);
+        File.Delete(fichier);
+
+        using Bitmap lue = new Bitmap(relu.GetVin(vin.Id)!.Étiquette.Image);
+        Assert.Equal(new Size(1440, 1080), lue.Size);      // fitted into 1920 × 1080, as the editor asks
+        Color pixel = lue.GetPixel(720, 540);
+        Assert.True(pixel.R > 200 && pixel.G < 60 && pixel.B < 60, pixel.ToString());
+    }
+
+    [Fact]
     public void AcquisitionRelueEtValidée()
     {
         Vin vin = NouveauVin("Kappa");
