@@ -155,10 +155,10 @@ internal partial class FormulairePropos: Form
 
     private void labelSupport_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-        ProcessStartInfo ProcessStartInfo = new ProcessStartInfo("mailto:support@vignoble.example");
-        // This is required on .NET 8, where the default is false, because a mailto URI can only be
-        // opened through the shell's mail handler.
-        ProcessStartInfo.UseShellExecute = true;
+        ProcessStartInfo ProcessStartInfo = new ProcessStartInfo("explorer", "mailto:support@vignoble.example");
+        // The mailto URI is handed to explorer like the program's other links (Utilitaires.AfficherAdresseWeb),
+        // which opens it with the mail handler; Mono's shell-execute of a URI starts nothing.
+        ProcessStartInfo.UseShellExecute = false;
         Process.Start(ProcessStartInfo);
     }
 

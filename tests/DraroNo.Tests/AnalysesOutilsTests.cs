@@ -173,8 +173,8 @@ public class AnalysesOutilsTests : FenêtreDeTest
         }
     }
 
-    [Fact]
-    public void Bienvenue_OuvreLaPageDAccueilDansLaLangueActive()
+    /// <summary>L'adresse que le programme a demandé au navigateur (le stand-in de stubs/bin) d'ouvrir.</summary>
+    string AdresseOuverte(Action action)
     {
         string stubs = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(AnalysesOutilsTests).Assembly.Location)!, "..", "..", "..", "..", "..", "stubs", "bin"));
         string adresses = Path.Combine(dossier, "urls.txt");
@@ -183,9 +183,9 @@ public class AnalysesOutilsTests : FenêtreDeTest
         Environment.SetEnvironmentVariable("DRARONO_URLS", adresses);
         try
         {
-            Appeler("aideBienvenueToolStripMenuItem_Click", fenêtre, EventArgs.Empty);
+            action();
             Assert.True(SpinWait.SpinUntil(() => File.Exists(adresses) && File.ReadAllText(adresses).Length > 0, 5000));
-            Assert.Equal("http://cellier-accueil.example/fr", File.ReadAllText(adresses).Trim());
+            return File.ReadAllText(adresses).Trim();
         }
         finally
         {
@@ -195,15 +195,24 @@ public class AnalysesOutilsTests : FenêtreDeTest
     }
 
     [Fact]
-    public void Propos_MontreLeTitreEtLaVersion()
+    public void Bienvenue_OuvreLaPageDAccueilDansLaLangueActive()
+    {
+        Assert.Equal("http://cellier-accueil.example/fr", AdresseOuverte(() => Appeler("aideBienvenueToolStripMenuItem_Click", fenêtre, EventArgs.Empty)));
+    }
+
+    [Fact]
+    public void Propos_MontreLeTitreEtLaVersionEtOuvreLAdresseDuSupport()
     {
         string titre = "", version = "";
-        Menu<FormulairePropos>("aideProposToolStripMenuItem_Click", f =>
+        string adresse = AdresseOuverte(() => Menu<FormulairePropos>("aideProposToolStripMenuItem_Click", f =>
         {
             (titre, version) = (f.Text, C<Label>(f, "labelVersion").Text);
+            typeof(FormulairePropos).GetMethod("labelSupport_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(f, [null, null]);
             Cliquer(f, "okButton");
-        });
+        }));
         Assert.Equal("À propos de DraroNo", titre);
         Assert.StartsWith("Version 1.5.", version);
+        Assert.Equal("mailto:support@vignoble.example", adresse);
+        Assert.True(fenêtre.Visible);
     }
 }
