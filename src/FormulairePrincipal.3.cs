@@ -30,6 +30,10 @@ namespace DraroNo
             {
                 cellier = value;
                 Carte.SetCellier(value);
+                // The undo history and the title belong to the cellar shown.
+                pileModifications.Vider();
+                Text = Formulaires.FormulairePropos.TitreApplication + (value.NomDeFichier is not null ?
+                    " [" + value.NomDeFichier + "]" : "");
                 configurerDépôts(value.NomDeFichier);
                 messagesNotifications.Clear();
                 notificationsApogéesÉchus(messagesNotifications);

@@ -295,6 +295,7 @@ namespace DraroNo
                         // The read version is only updated after a successful write, so a failed
                         // write leaves the recorded format version unchanged.
                         Utilitaires.VersionCellierLu = FormulairePropos.Version;
+                        cellierSnapshot = Cellier.ToString();
                     }
                     return résultat;
                 }

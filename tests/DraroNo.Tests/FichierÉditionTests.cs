@@ -60,11 +60,15 @@ public class FichierÉditionTests : FenêtreDeTest
     public void Nouveau_RemplaceParUnCellierVideDeLaTailleDemandéeAprèsAvoirSauvegardéLeCourant()
     {
         Cellier.Insérer(new Vin { Nom = "Ajouté" });
+        Menu<FormulaireLibération>("casiersLibérerSélectionToolStripMenuItem_Click", f => Cliquer(f, "accepterButton"), 2);
         Choisir("fichierNouveauToolStripMenuItem", Répondre<FormulaireNouveauCellier>(f =>
         {
             C<NumericUpDown>(f, "tailleNumericUpDown").Value = 12;
             Cliquer(f, "accepterButton");
         }));
+        // L'historique d'annulation et le titre suivent le nouveau cellier.
+        Choisir("éditerAnnulerOpérationToolStripMenuItem");
+        Assert.Equal(FormulairePropos.TitreApplication, fenêtre.Text);
         Assert.Equal(12, Cellier.Taille);
         Assert.Equal(0, Cellier.CasiersOccupés);
         Assert.Null(Cellier.NomDeFichier);
@@ -82,6 +86,7 @@ public class FichierÉditionTests : FenêtreDeTest
         Assert.True(cellier.ToFile(autre, true));
         Ouvrir(autre);
         Assert.Equal(autre, Cellier.NomDeFichier);
+        Assert.Equal($"{FormulairePropos.TitreApplication} [{autre}]", fenêtre.Text);
         Assert.Equal(3, Cellier.Taille);
         Assert.Equal(new[] { "Vin Ouvert" }, Noms("vinsDataGridView"));
         Assert.Contains("Vin Ouvert", Noms("casiersDataGridView"));
@@ -122,6 +127,24 @@ public class FichierÉditionTests : FenêtreDeTest
         Assert.Equal(3, archive.Entries.Count); // le cellier et les deux fichiers de son dépôt d'archives
         // L'étape d'annulation ne survit pas à la sauvegarde.
         Assert.Equal(0, Champ<PileModifications>("pileModifications").Compte);
+    }
+
+    [Fact]
+    public void Sauvegarder_SansModificationNeRéécritNiLeFichierNiLeBackup()
+    {
+        Assert.Empty(Choisir("fichierSauvegarderToolStripMenuItem"));
+        string zip = Path.Combine(dossier, "cave_backup_" + DateTime.Now.ToString("yyyyddMM") + ".zip");
+        DateTime ancienne = new DateTime(2000, 1, 1);
+        File.SetLastWriteTime(fichier, ancienne);
+        File.SetLastWriteTime(zip, ancienne);
+        // La sauvegarde non forcée, celle de Quitter, Nouveau… et Ouvrir….
+        void sauvegarder() => Assert.Empty(Modales.Fermer(() => Assert.Equal(true, Appeler("sauvegarderCellier", false, null))));
+        sauvegarder();
+        Assert.Equal((ancienne, ancienne), (File.GetLastWriteTime(fichier), File.GetLastWriteTime(zip)));
+        Cellier.Insérer(new Vin { Nom = "Ajouté" });
+        sauvegarder();
+        Assert.NotEqual(ancienne, File.GetLastWriteTime(fichier));
+        Assert.NotEqual(ancienne, File.GetLastWriteTime(zip));
     }
 
     [Fact]
