@@ -63,6 +63,24 @@ public class DialoguesTests : FenêtreDeTest
     }
 
     [Fact]
+    public void Aide_SélectionneLaPageDuDialogueEtLeDialogueDeDémarrageLOffre()
+    {
+        string? code = null, entrée = null;
+        Menu<FormulaireDimensionCellier>("outilsRedimensionnerCellierToolStripMenuItem_Click", f =>
+        {
+            Cliquer(f, "aideButton");
+            code = FormulaireAide.Instance.CodeFichier;
+            entrée = FormulaireAide.Instance.Controls.Find("treeView", true).OfType<TreeView>().Single().SelectedNode?.Text;
+            Cliquer(f, "annulerButton");
+        });
+        FormulaireAide.Instance.Close();
+        Assert.Equal("00009", code);
+        Assert.StartsWith("Redimensionner le cellier", entrée);
+        using var démarrage = new FormulaireChoisirCellier();
+        Assert.True(C<Button>(démarrage, "aideButton").Enabled);
+    }
+
+    [Fact]
     public void Tâches_CocherMarqueLaTâcheFaiteEtGardeLÉtapeDAnnulation()
     {
         var pile = Champ<PileModifications>("pileModifications");
