@@ -156,8 +156,8 @@ internal partial class FormulairePropos: Form
     private void labelSupport_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
         ProcessStartInfo ProcessStartInfo = new ProcessStartInfo("explorer", "mailto:support@vignoble.example");
-        // The mailto URI is handed to explorer like the program's other links (Utilitaires.AfficherAdresseWeb),
-        // which opens it with the mail handler; Mono's shell-execute of a URI starts nothing.
+        // The mailto URI is handed to explorer like the program's other links
+        // (Utilitaires.AfficherAdresseWeb); Mono's shell-execute of a URI starts nothing.
         ProcessStartInfo.UseShellExecute = false;
         Process.Start(ProcessStartInfo);
     }
