@@ -424,10 +424,12 @@ namespace DraroNo
 			débutApogéeTextBox.Text = vin.DébutApogée.HasValue ? vin.DébutApogée.ToString() : "";
 			finApogéeTextBox.Text = vin.FinApogée.HasValue ? vin.FinApogée.ToString() : "";
 
-			// ClonedImage gives the picture box its own copy of the image.
+			// ClonedImage gives the picture box its own copy of the image; the previous copy is released.
+			étiquettePictureBox.Image?.Dispose();
 			étiquettePictureBox.Image = vin.Étiquette != null ? vin.Étiquette.ClonedImage : null;
 			étiquetteLabel.Visible = étiquettePictureBox.Image == null;
 
+			contreÉtiquettePictureBox.Image?.Dispose();
 			contreÉtiquettePictureBox.Image = vin.ContreÉtiquette != null ? vin.ContreÉtiquette.ClonedImage : null;
 			contreÉtiquetteLabel.Visible = contreÉtiquettePictureBox.Image == null;
 

@@ -147,8 +147,7 @@ namespace DraroNo
                     text = string.Format(Utilitaires.Localiser(78, "Aucun casier du cellier contient {0}."), vin.Désignation);
             }
             Hint = text;
-            // The hint is attached to the wine grid even though this handler serves the rack grid.
-            attribuerHint(vinsDataGridView, text);
+            attribuerHint(casiersDataGridView, text);
         }
 
         /// <summary>
@@ -192,9 +191,9 @@ namespace DraroNo
         /// <param name="e">Arguments.</param>
         private void casiersDataGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            // Nothing can be drawn without a graphics surface, so default painting is left to
-            // proceed.
-            if (e.Graphics is null) return;
+            // Nothing can be drawn without a graphics surface, and row header cells (column index -1)
+            // have no column to read, so default painting is left to proceed.
+            if (e.Graphics is null || e.ColumnIndex < 0) return;
             string columnName = casiersDataGridView.Columns[e.ColumnIndex].HeaderText;
             // Only data rows of the column whose header matches the localised "Évolution" are
             // custom painted; header rows (index -1) and other columns keep default painting.

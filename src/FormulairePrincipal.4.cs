@@ -391,7 +391,8 @@ namespace DraroNo
             Évaluation? évaluation = Cellier.GetÉvaluation(vin.IdÉvaluation);
             bool évaluationExistante = évaluation != null;
             // A blank rating is created and linked before the dialog so the editor always has one
-            // to fill. It is only added to the cellar if the user leaves it non-empty.
+            // to fill. It is only added to the cellar if the user accepts it non-empty; otherwise
+            // the link is removed.
             if (!évaluationExistante)
             {
                 évaluation = new Évaluation();
@@ -399,6 +400,10 @@ namespace DraroNo
             }
             if (new FormulaireÉditeurInscription(FormulaireÉditeurInscription.TypeFonctionnalité.ÉditionVin, vin, null, évaluation, null, affichierÉvaluation).ShowDialog(this) != DialogResult.OK)
             {
+                if (!évaluationExistante)
+                {
+                    vin.IdÉvaluation = null;
+                }
                 return;
             }
             // An emptied rating is unlinked. The unused-rating sweep only runs if the rating

@@ -256,21 +256,21 @@ public partial class FormulairePrincipal : Form
     StringBuilder localisation = new StringBuilder();
     if (vin.Producteur != null)
     {
-      localisation.Append(vin.Producteur);
+      localisation.Append(Uri.EscapeDataString(vin.Producteur));
     }
     if (vin.Vignoble != null)
     {
       // Each part is joined with ",+", where "+" stands for a space in the query. For example, a
       // producer P and region R give "P,+R".
-      localisation.Append((localisation.Length > 0 ? ",+" : "") + vin.Vignoble);
+      localisation.Append((localisation.Length > 0 ? ",+" : "") + Uri.EscapeDataString(vin.Vignoble));
     }
     if (vin.Région != null)
     {
-      localisation.Append((localisation.Length > 0 ? ",+" : "") + vin.Région);
+      localisation.Append((localisation.Length > 0 ? ",+" : "") + Uri.EscapeDataString(vin.Région));
     }
     if (vin.Pays != null)
     {
-      localisation.Append((localisation.Length > 0 ? ",+" : "") + Localisation.Traduction.PaysDuMonde[vin.Pays.Value].Nom);
+      localisation.Append((localisation.Length > 0 ? ",+" : "") + Uri.EscapeDataString(Localisation.Traduction.PaysDuMonde[vin.Pays.Value].Nom));
     }
     Utilitaires.AfficherAdresseWeb(new Uri(@"http://google.com/maps?q=" + localisation.ToString()));
     return true;

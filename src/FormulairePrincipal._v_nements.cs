@@ -353,7 +353,10 @@ namespace DraroNo
                         // The line break is added only when the operation lists wines.
                         metadonnées += "<br>";
                     }
+                }
 
+                if (metadonnées.Length > 0)
+                {
                     lignes.Add(metadonnées);
                 }
             }

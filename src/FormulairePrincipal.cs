@@ -234,7 +234,7 @@ public partial class FormulairePrincipal : Form
         attribuerHint(analysesAccordsToolStripMenuItem,
             Utilitaires.Localiser(50, "Sélectionne un vin à partir d'un plat d'accord sélectionné."));
         attribuerHint(analysesInfoCellierToolStripMenuItem,
-            Utilitaires.Localiser(267, "Sélectionne un vin à partir d'un plat d'accord sélectionné."));
+            Utilitaires.Localiser(267, "Affiche les informations sur le cellier : taille, contenu, mémoire et espace disque utilisés."));
         attribuerHint(outilsMillésimesToolStripMenuItem,
             Utilitaires.Localiser(296, "Affiche les années millésimées de différents pays."));
 
@@ -384,6 +384,8 @@ public partial class FormulairePrincipal : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
+
         // Saved form state is restored before localisation and menu building, so those steps run
         // against the restored layout.
         Utilitaires.RécupérerÉtat(this);

@@ -182,7 +182,7 @@ namespace DraroNo
             { 
                 enAttenteCheckBox.Checked = value;
                 
-                casiersBackPanel.Visible = !enAttenteCheckBox.Checked;
+                casiersBackPanel.Visible = !enAttenteCheckBox.Checked && cartesDeCasier != null;
 
                 if (casiersBackPanel.Visible)
                 {
@@ -347,7 +347,7 @@ namespace DraroNo
                     Date = dateAcquisitionDateTimePicker.Checked ? dateAcquisitionDateTimePicker.Value.Date : null,
 
                     // Attribuer la source
-                    UrlSource = ContenuTextBox(sourceUrlTextBox).Length > 0 ? new Uri(ContenuTextBox(sourceUrlTextBox)) : null
+                    UrlSource = Uri.TryCreate(ContenuTextBox(sourceUrlTextBox), UriKind.Absolute, out Uri? urlSource) ? urlSource : null
                 };
 
                 return acquisition;
@@ -718,6 +718,7 @@ namespace DraroNo
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             Utilitaires.RécupérerÉtat(this);
 
             Localiser();
@@ -863,6 +864,12 @@ namespace DraroNo
             }
 
             if (textBox.Tag == null)
+            {
+                return;
+            }
+
+            // Ignorer backspace (BS)
+            if (e.KeyChar == (char)Keys.Back)
             {
                 return;
             }
@@ -1060,7 +1067,8 @@ namespace DraroNo
 
             PictureBox pictureBox = (PictureBox)pictureBoxMenuStrip.Tag;
 
-            // A clipboard without bitmap data yields null, which clears the box.
+            // A clipboard without bitmap data yields null, which clears the box. The replaced picture is released.
+            pictureBox.Image?.Dispose();
             pictureBox.Image = (Bitmap) Clipboard.GetDataObject()?.GetData(DataFormats.Bitmap);
 
             ajusterVisibilitéÉtiquettesLabels();
@@ -1088,7 +1096,9 @@ namespace DraroNo
             using Bitmap image = new(ouvrirFichier.FileName);
 
             // Copies the bitmap so that the one loaded from the file can be disposed by the using.
-            // GDI+ keeps the source file locked while a Bitmap loaded from it is alive.
+            // GDI+ keeps the source file locked while a Bitmap loaded from it is alive. The replaced
+            // picture is released.
+            pictureBox.Image?.Dispose();
             pictureBox.Image = new Bitmap(image);
 
             ajusterVisibilitéÉtiquettesLabels();
@@ -1117,7 +1127,7 @@ namespace DraroNo
                 titreFeuilleImage += " " + Utilitaires.Localiser(5, "de") + " " + Vin.Nom;
             }
 
-            FormulaireVisualiserÉtiquette fenêtreVisualiserÉtiquette = new(pictureBox.Image)
+            using FormulaireVisualiserÉtiquette fenêtreVisualiserÉtiquette = new(pictureBox.Image)
             {
                 Text = titreFeuilleImage
             };
@@ -1179,6 +1189,14 @@ namespace DraroNo
             if (Acquisition != null)
             {
                 estValide &= acquisitionDeContenu.EstValide(ref messagesNonValide);
+
+                // Une source doit être une adresse web complète
+                if (ContenuTextBox(sourceUrlTextBox).Length > 0 && acquisitionDeContenu.UrlSource == null)
+                {
+                    messagesNonValide.Add(Utilitaires.Localiser(376, "La valeur du champ « Source » de l'acquisition n'est pas une adresse web complète."));
+
+                    estValide = false;
+                }
             }
 
             // Valider pays
@@ -1204,7 +1222,8 @@ namespace DraroNo
 
             if (!estValide)
             {
-                new FormulaireNotifications(Utilitaires.Localiser(7, "Les inconsistances suivantes doivent être résolues."), messagesNonValide).ShowDialog();
+                using FormulaireNotifications notifications = new(Utilitaires.Localiser(7, "Les inconsistances suivantes doivent être résolues."), messagesNonValide);
+                notifications.ShowDialog();
 
                 return;
             }

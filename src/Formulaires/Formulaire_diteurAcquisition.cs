@@ -69,7 +69,7 @@ namespace DraroNo.Formulaires
         enAttenteCheckBox.Checked = value;
         // The slot panel is hidden while delivery is pending, and the form shrinks by the panel's
         // height to match; tailleInitiale is the size captured in the constructor.
-        casiersBackPanel.Visible = !enAttenteCheckBox.Checked;
+        casiersBackPanel.Visible = !enAttenteCheckBox.Checked && cartesDeCasier != null;
         if(casiersBackPanel.Visible)
         {
           synchroniserQuantitéEtCasiers(true);
@@ -174,6 +174,7 @@ namespace DraroNo.Formulaires
 
     protected override void OnLoad(EventArgs e)
     {
+      base.OnLoad(e);
       Utilitaires.RécupérerÉtat(this);
       Localiser();
       initialiserAffichage(Acquisition);
@@ -243,7 +244,7 @@ namespace DraroNo.Formulaires
             }
             else
             {
-              texte += $" {string.Format(", #{0}", casiersOccupés[i].Casier)}";
+              texte += string.Format(", #{0}", casiersOccupés[i].Casier);
             }
           }
           texte += $" {Utilitaires.Localiser(355, "sont occupés")}";
@@ -303,9 +304,14 @@ namespace DraroNo.Formulaires
     private void accepterButton_Click(object sender, EventArgs e)
     {
       List<string> erreurs = new List<string>();
-      if(acquisitionDeContenu.EstValide(ref erreurs) == false)
+      if(ContenuTextBox(sourceUrlTextBox).Length > 0 && acquisitionDeContenu.UrlSource == null)
       {
-        new FormulaireNotifications(Utilitaires.Localiser(211, "Les inconsistances suivantes doivent être résolues."), erreurs, false).ShowDialog();
+        erreurs.Add(Utilitaires.Localiser(376, "La valeur du champ « Source » de l'acquisition n'est pas une adresse web complète."));
+      }
+      if(acquisitionDeContenu.EstValide(ref erreurs) == false || erreurs.Count > 0)
+      {
+        using FormulaireNotifications notifications = new FormulaireNotifications(Utilitaires.Localiser(211, "Les inconsistances suivantes doivent être résolues."), erreurs, false);
+        notifications.ShowDialog();
         return;
       }
       string nouvelle = acquisitionDeContenu.ToString();
@@ -330,8 +336,8 @@ namespace DraroNo.Formulaires
         res.Quantité = (int)quantitéNumericUpDown.Value;
         res.EnAttente = enAttenteCheckBox.Checked;
         res.Date = dateAcquisitionDateTimePicker.Checked ? dateAcquisitionDateTimePicker.Value.Date : null;
-        // An empty source field gives no Uri.
-        res.UrlSource = ContenuTextBox(sourceUrlTextBox).Length > 0 ? new Uri(ContenuTextBox(sourceUrlTextBox)) : null;
+        // An empty source field, or one that is not an absolute address, gives no Uri.
+        res.UrlSource = Uri.TryCreate(ContenuTextBox(sourceUrlTextBox), UriKind.Absolute, out Uri? urlSource) ? urlSource : null;
         // The wine designation is not editable here, so it is carried over from the current
         // acquisition.
         res.DésignationVin = Acquisition.DésignationVin;
@@ -381,9 +387,8 @@ namespace DraroNo.Formulaires
 
     private void synchroniserQuantitéEtCasiers(bool ignorerSélectionsDeCasiers)
     {
-      // Tests the EnAttente flag of the Acquisition object, not the checkbox, so while the stored
-      // acquisition is pending no syncing happens even after the user unchecks the box.
-      if(acquisition.EnAttente)
+      // A pending delivery (the box checked) has no slots to sync.
+      if(enAttenteCheckBox.Checked)
       {
         return;
       }
@@ -478,7 +483,8 @@ namespace DraroNo.Formulaires
       // Customiser les couleurs
       Color itemBackgroundColor = (e.State & DrawItemState.Selected) == DrawItemState.Selected ? SystemColors.Highlight : SystemColors.Window;
       Color itemForegroundColor = (e.State & DrawItemState.Selected) == DrawItemState.Selected ? SystemColors.HighlightText : SystemColors.ControlText;
-      e.Graphics.FillRectangle(new SolidBrush(itemBackgroundColor), e.Bounds);
+      using SolidBrush brosseFond = new SolidBrush(itemBackgroundColor);
+      e.Graphics.FillRectangle(brosseFond, e.Bounds);
       Font fontItem;
       // Slots already holding a bottle from this acquisition are drawn bold italic.
       if(casierOccupé(cartesDeCasier![e.Index]))
@@ -489,7 +495,9 @@ namespace DraroNo.Formulaires
       {
         fontItem = (Font)e.Font.Clone();
       }
-      e.Graphics.DrawString(itemText, fontItem, new SolidBrush(itemForegroundColor), e.Bounds.X, e.Bounds.Y);
+      using SolidBrush brosseTexte = new SolidBrush(itemForegroundColor);
+      e.Graphics.DrawString(itemText, fontItem, brosseTexte, e.Bounds.X, e.Bounds.Y);
+      fontItem.Dispose();
       if((e.State & DrawItemState.Focus) == DrawItemState.Focus)
       {
         e.DrawFocusRectangle();

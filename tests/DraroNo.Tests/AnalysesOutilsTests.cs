@@ -48,6 +48,17 @@ public class AnalysesOutilsTests : FenêtreDeTest
     }
 
     [Fact]
+    public void RapportDesSorties_UneEntréeParCasierAvecChacuneDeSesSorties()
+    {
+        Cellier.Insérer(new Vin { Nom = "Clos Témoin", Millésime = 2001 }, null, null, 3);
+        Cellier.Libérer(3, new DateTime(2024, 3, 1, 19, 0, 0));
+        List<string> contenu = [];
+        Menu<FormulaireRapport>("analysesListeSortiesToolStripMenuItem_Click", f => { contenu = Privé<List<string>>(f, "contenu"); Cliquer(f, "fermerButton"); });
+        string casier = Assert.Single(contenu, l => l.Contains("CASIER #3"));
+        Assert.EndsWith("2024/03/01 19:00&nbsp;&nbsp;&nbsp;&nbsp;Clos Témoin 2001<br>", casier);
+    }
+
+    [Fact]
     public void Achats_TotalisentLesCoûtsDeChaqueMoisMêmeVide()
     {
         List<double> totaux = [];

@@ -12,6 +12,7 @@ public abstract class FenêtreDeTest : IDisposable
     protected readonly string dossier = Path.Combine(Path.GetTempPath(), "drarono-" + Guid.NewGuid().ToString("N"));
     protected readonly string fichier;
     protected readonly FormulairePrincipal fenêtre;
+    protected bool chargée;
     protected Cellier Cellier => fenêtre.Cellier;
 
     protected FenêtreDeTest(Action<Cellier> remplir)
@@ -23,6 +24,7 @@ public abstract class FenêtreDeTest : IDisposable
         Assert.True(cellier.ToFile(fichier, true));
         Properties.Settings.Default.FormulairePrincipalNomDeFichier = fichier;
         fenêtre = new FormulairePrincipal();
+        fenêtre.Load += (_, _) => chargée = true;
         Modales.Fermer(() => { fenêtre.Show(); Application.DoEvents(); });
     }
 

@@ -13,6 +13,7 @@ public class FenêtrePrincipaleTests : FenêtreDeTest
     [Fact]
     public void Démarrage_AfficheLesVinsDuCellierSauvegardé()
     {
+        Assert.True(chargée);
         var vins = Champ<DataGridView>("vinsDataGridView");
         var casiers = Champ<DataGridView>("casiersDataGridView");
         Assert.Contains(vins.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => $"{c.Value}" == "Château Témoin"));

@@ -93,13 +93,22 @@ public class InscriptionsTests : FenêtreDeTest
     }
 
     [Fact]
-    public void InscrireNouveauVin_PaysInconnuRefusé()
+    public void InscrireNouveauVin_PaysInconnuRefusé() => Refusé("vinsInscrireNouveauVinToolStripMenuItem_Click", f => C<TextBox>(f, "paysTextBox").Text = "Atlantide");
+
+    [Fact]
+    public void NouvelleAcquisition_SourceSansProtocoleRefusée() => Refusé("acquisitionsNouvelleAcquisitionToolStripMenuItem_Click", f =>
     {
-        var titres = Modales.Fermer(() => Appeler("vinsInscrireNouveauVinToolStripMenuItem_Click", fenêtre, EventArgs.Empty), f =>
+        C<NumericUpDown>(f, "quantitéNumericUpDown").Value = 1;
+        C<TextBox>(f, "sourceUrlTextBox").Text = "caviste.example/nouveau";
+    });
+
+    void Refusé(string commande, Action<Form> remplir)
+    {
+        var titres = Modales.Fermer(() => Appeler(commande, fenêtre, EventArgs.Empty), f =>
         {
             if (f is not FormulaireÉditeurInscription || C<TextBox>(f, "nomTextBox").Text.Length > 0) return false;
             NommerVin(f, "Domaine Nouveau");
-            C<TextBox>(f, "paysTextBox").Text = "Atlantide";
+            remplir(f);
             Accepter(f);
             return true;
         });
@@ -154,7 +163,18 @@ public class InscriptionsTests : FenêtreDeTest
             Accepter(f);
         });
         Assert.Equal(0, Cellier.CompterCasiersAvecVin(clos.Id));
-        Assert.Contains(Cellier.CatalogueDeAcquisitions, c => c.GetAcquisition().IdVin == clos.Id && c.GetAcquisition().EnAttente);
+        Acquisition achat = Cellier.CatalogueDeAcquisitions.Select(c => c.GetAcquisition()).Single(a => a.IdVin == clos.Id);
+        Assert.True(achat.EnAttente);
+
+        // Livrée : décocher l'attente puis choisir la quantité case autant de bouteilles.
+        Appeler("sélectionnerAcquisition", achat.Id);
+        Menu<FormulaireÉditeurAcquisition>("acquisitionsÉditerSélectionToolStripMenuItem_Click", f =>
+        {
+            C<CheckBox>(f, "enAttenteCheckBox").Checked = false;
+            C<NumericUpDown>(f, "quantitéNumericUpDown").Value = 2;
+            Accepter(f);
+        });
+        Assert.Equal(new[] { achat.Id, achat.Id }, new[] { Cellier[1].IdAcquisition, Cellier[2].IdAcquisition });
     }
 
     [Fact]
@@ -233,6 +253,22 @@ public class InscriptionsTests : FenêtreDeTest
         });
         Assert.Equal((25.0, 2), (achat.Prix, achat.Quantité));
         Assert.Equal(new[] { achat.Id, achat.Id }, new[] { Cellier[1].IdAcquisition, Cellier[4].IdAcquisition });
+    }
+
+    [Fact]
+    public void ÉditerAcquisition_SourceSansProtocoleSignaléeEtNonConservée()
+    {
+        Acquisition achat = Achat(4);
+        Appeler("sélectionnerAcquisition", achat.Id);
+        var titres = Modales.Fermer(() => Appeler("acquisitionsÉditerSélectionToolStripMenuItem_Click", fenêtre, EventArgs.Empty), f =>
+        {
+            if (f is not FormulaireÉditeurAcquisition || C<TextBox>(f, "sourceUrlTextBox").Text != Source) return false;
+            C<TextBox>(f, "sourceUrlTextBox").Text = "caviste.example/temoin";
+            Accepter(f);
+            return true;
+        });
+        Assert.Contains("Notifications", titres);
+        Assert.Equal(Source, achat.UrlSource!.ToString());
     }
 
     [Fact]
