@@ -634,9 +634,9 @@ namespace DraroNo.Localisation
 		public static string? RégionDePays(int idPays, int idRégion)
 		{
             Pays? pays;
-			// DictionnairePays can be null when the active language has no country file, and this
-			// call would then throw NullReferenceException.
-			if (! DictionnairePays.TryGetValue(idPays, out pays)){
+			// DictionnairePays is null when the active language has no country file; null is
+			// then returned.
+			if (DictionnairePays == null || ! DictionnairePays.TryGetValue(idPays, out pays)){
 				return null;
 			}
 			else if (pays == null)
@@ -660,7 +660,7 @@ namespace DraroNo.Localisation
             // A null region name short-circuits before the country lookup.
             if (région == null) return null;
             Pays? pays;
-            if (!DictionnairePays.TryGetValue(idPays, out pays))
+            if (DictionnairePays == null || !DictionnairePays.TryGetValue(idPays, out pays))
             {
                 return null;
             }
@@ -682,7 +682,7 @@ namespace DraroNo.Localisation
         public static List<string>? RégionsDePays(int idPays)
 		{
             Pays? pays;
-            if (!DictionnairePays.TryGetValue(idPays, out pays)){
+            if (DictionnairePays == null || !DictionnairePays.TryGetValue(idPays, out pays)){
 				return null;
 			}
 			else if (pays == null)
@@ -744,12 +744,11 @@ namespace DraroNo.Localisation
 		/// <param name="menuStrip">Le contrôle.</param>
 		static private void localiserMenuStrip(string nomFrm, MenuStrip? menuStrip)
 		{
-			// Only menu items at the top level are handled; the cast in the foreach throws
-			// InvalidCastException if the strip holds a separator or another item type at that
-			// level.
+			// Only menu items at the top level are handled; separators and other item types at
+			// that level are skipped.
 			if (menuStrip == null) return;
 
-			foreach (ToolStripMenuItem item in menuStrip.Items)
+			foreach (ToolStripMenuItem item in menuStrip.Items.OfType<ToolStripMenuItem>())
 			{
 				localiserToolStripMenuItem(nomFrm, item);
 				// colligerItemsDeMenu returns all descendants at every depth, so each submenu item
@@ -828,10 +827,9 @@ namespace DraroNo.Localisation
 
 						// Chaque entrée de menu.
 						// (le format de la clé sera nomFormulaire.Nommenitem (nn.itPortrait)).
-						foreach (ToolStripMenuItem menu in bouton.DropDownItems)
+						foreach (ToolStripMenuItem menu in bouton.DropDownItems.OfType<ToolStripMenuItem>())
 						{
-							// The cast in the foreach throws InvalidCastException if the dropdown
-							// contains a separator.
+							// Separators and other item types of the dropdown are skipped.
 							cléNom = $"{nomFrm}.{menu.Name}";
 							if (dicoFormulaires.CléDisponible(cléNom))
 							{

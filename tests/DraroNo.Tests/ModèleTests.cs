@@ -1,6 +1,8 @@
 using System.Globalization;
+using System.Reflection;
 using DraroNo.Archivage;
 using DraroNo.Definitions;
+using DraroNo.Localisation;
 
 namespace DraroNo.Tests;
 
@@ -257,6 +259,39 @@ public class ModèleTests
         relu.Fermer();
         Assert.Equal(registres[3], new Dépôt(nouvelleBase, "archives").Récupérer(3));
         Assert.Equal(4, new Dépôt(baseFichiers, "archives").Count);
+    }
+
+    [Fact]
+    public void LangueSansFichierDePaysEtBarresAvecSéparateurs()
+    {
+        // A catalogue language with a form dictionary and no country file.
+        FieldInfo champ = typeof(Traduction).GetField("langueActive", BindingFlags.NonPublic | BindingFlags.Static)!;
+        object avant = champ.GetValue(null);
+        string dictionnaire = Utilitaires.RépertoireDeLocalisation + "frms_essai.txt";
+        File.WriteAllText(dictionnaire, "f.menu=Menu traduit\nf.bouton=Bouton traduit\nf.entree=Entree traduite\n");
+        try
+        {
+            champ.SetValue(null, Activator.CreateInstance(avant.GetType(), "fr|Français|Essai|frms_essai.txt"));
+            Assert.Null(Traduction.RégionDePays(1, 1));
+            Assert.Null(Traduction.RégionDePays(1, "Alsace"));
+            Assert.Null(Traduction.RégionsDePays(1));
+
+            using Form f = new Form { Name = "f" };
+            MenuStrip menus = new MenuStrip();
+            menus.Items.AddRange(new ToolStripItem[] { new ToolStripSeparator(), new ToolStripMenuItem("menu") { Name = "menu" } });
+            ToolStripDropDownButton bouton = new ToolStripDropDownButton("bouton") { Name = "bouton" };
+            bouton.DropDownItems.AddRange(new ToolStripItem[] { new ToolStripSeparator(), new ToolStripMenuItem("entree") { Name = "entree" } });
+            ToolStrip outils = new ToolStrip();
+            outils.Items.Add(bouton);
+            f.Controls.AddRange(new Control[] { menus, outils });
+            Traduction.LocaliserFormulaire(f);
+            Assert.Equal(new[] { "Menu traduit", "Bouton traduit", "Entree traduite" }, new[] { menus.Items[1].Text, bouton.Text, bouton.DropDownItems[1].Text });
+        }
+        finally
+        {
+            champ.SetValue(null, avant);
+            File.Delete(dictionnaire);
+        }
     }
 
     [Fact]
