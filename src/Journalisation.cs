@@ -61,7 +61,7 @@ public class Journalisation
 
     if (!File.Exists(NomDeFichier))
     {
-      writeLine($"{DateTime.Now.ToString(formatDateTime)} {texteNouveauFichier}", false); // On écrit un message de création de fichier
+      writeLine($"{DateTime.Now.ToString(formatDateTime)} {texteNouveauFichier}", true); // On écrit un message de création de fichier
     }
   }
 
@@ -83,7 +83,7 @@ public class Journalisation
       }
       finally
       {
-        verrouAccès.ReleaseReaderLock();
+        if (verrouAccès.IsReaderLockHeld) verrouAccès.ReleaseReaderLock();
       }
     }
   }
@@ -138,7 +138,7 @@ public class Journalisation
     }
     finally
     {
-      verrouAccès.ReleaseWriterLock();
+      if (verrouAccès.IsWriterLockHeld) verrouAccès.ReleaseWriterLock();
     }
 
     if (succès && déléguée != null)
@@ -174,7 +174,7 @@ public class Journalisation
       }
       finally
       {
-        verrouAccès.ReleaseWriterLock();
+        if (verrouAccès.IsWriterLockHeld) verrouAccès.ReleaseWriterLock();
       }
     });
 

@@ -295,6 +295,22 @@ public class ModèleTests
     }
 
     [Fact]
+    public void JournalOccupéAuDelàDuDélaiPerdLaLigneSansFauter()
+    {
+        Journalisation journalisation = new Journalisation(Temporaire(), null);
+        SpinWait.SpinUntil(() => File.Exists(journalisation.NomDeFichier) && journalisation.Contenu.Length > 0, 5000);
+        ReaderWriterLock verrou = (ReaderWriterLock)typeof(Journalisation).GetField("verrouAccès", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(journalisation);
+        verrou.AcquireReaderLock(0);
+        journalisation.Info("pendant");
+        Thread.Sleep(6000);      // the write waits 5 s for the lock, then gives up
+        verrou.ReleaseReaderLock();
+        journalisation.Info("après");
+
+        Assert.True(SpinWait.SpinUntil(() => journalisation.Contenu.Contains("après"), 5000));
+        Assert.DoesNotContain("pendant", journalisation.Contenu);
+    }
+
+    [Fact]
     public void FenêtreDesJournauxAfficheEtEfface()
     {
         Journalisation journalisation = new Journalisation(Temporaire(), null);
