@@ -136,14 +136,15 @@ public static class Utilitaires
     using var ms = new MemoryStream();
     using var bmp = new Bitmap(img);
     bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-    return Convert.ToBase64String(ms.GetBuffer());
+    return Convert.ToBase64String(ms.ToArray());
   }
 
   public static Image ConvertBase64ToImage(string base64String)
   {
     var imageBytes = Convert.FromBase64String(base64String);
-    using var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
+    var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);                           // L'image garde son flux ouvert
     ms.Write(imageBytes, 0, imageBytes.Length);
+    ms.Position = 0;
     return Image.FromStream(ms, true);
   }
 
@@ -325,7 +326,7 @@ public static class Utilitaires
     if (texte == null) return null;
     if (texte.Length < maxLongueurDeLigne) return texte;
 
-    var longueur = (int)Math.Sqrt(texte.Length) * 2;
+    var longueur = Math.Min((int)Math.Sqrt(texte.Length) * 2, maxLongueurDeLigne);
 
     var sb = new StringBuilder();
     var compte = 0;

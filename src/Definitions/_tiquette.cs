@@ -30,7 +30,7 @@ public class Étiquette
     }
 
     /// <summary>Obtient une copie de l'image de l'étiquette.</summary>
-    public Image ClonedImage => (Image)Image.Clone();
+    public Image ClonedImage { get { using Image image = Image; return (Image)image.Clone(); } }
 
     /// <summary>Initialise une nouvelle instance de la classe <c>Étiquette</c> possédant l'image recue en paramètre.</summary>
     /// <param name="image">Image de l'étiquette.</param>
