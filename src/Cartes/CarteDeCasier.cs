@@ -219,8 +219,8 @@ namespace DraroNo.Cartes
             int résultat;
             if (cetteValeurStr.Length == 0 && thatValeurStr.Length == 0)
             {
-                // Among rows whose values are both empty, rows with no wine go last.
-                if (GetVin() == null) return 1;
+                // Among rows whose values are both empty, rows with no wine go last, in slot order.
+                if (GetVin() == null) return that.GetVin() == null ? Casier.CompareTo(that.Casier) : 1;
                 if (that.GetVin() == null) return -1;
                 résultat = 0;
             }

@@ -68,7 +68,7 @@ namespace DraroNo.Definitions
             public Tâche(string contenu)
             {
                 this.arguments = new List<string>();
-                FromString(contenu);
+                if (!FromString(contenu)) throw new FormatException();
             }
 
             /// <summary>
@@ -169,8 +169,8 @@ namespace DraroNo.Definitions
         }
         /// <summary>
         /// Clears the current list before parsing. An empty string gives an empty list and counts
-        /// as success. The Tâche constructor ignores its own parse failure, so a bad segment still
-        /// adds a task with default fields.
+        /// as success. The Tâche constructor throws on its own parse failure, so a bad segment ends
+        /// the reading: the tasks before it are kept.
         /// </summary>
         public bool FromString(string contenu)
         {
