@@ -559,10 +559,12 @@ namespace DraroNo
                 return;
             }
             // After archiving, the label images are dropped and the restored flag reset; the
-            // cellar is then saved at once because the operation cannot be undone.
+            // cellar is then saved at once and the undo history emptied, because the operation
+            // cannot be undone.
             vin.Étiquette = vin.ContreÉtiquette = null;
             vin.EstRestauré = false;
             sauvegarderCellier(true);
+            pileModifications.Vider();
             rafraîchirContenuGrilles();
         }
 

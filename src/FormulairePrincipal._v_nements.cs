@@ -62,6 +62,12 @@ namespace DraroNo
                 return;
             }
 
+            // Reopening the current cellar's file reads what the save above has just written.
+            if (recharger.NomDeFichier != null && recharger.NomDeFichier == Cellier.NomDeFichier)
+            {
+                recharger = new Cellier(recharger.NomDeFichier);
+            }
+
             // Swapping is done through the property, which is expected to react to the new cellar.
             // It is the last step, so every early return leaves the current cellar untouched.
             Cellier = recharger;

@@ -194,7 +194,8 @@ namespace DraroNo
         }
 
         /// <summary>
-        /// Returns the selected slots in list order, or an empty list when no slots were given.
+        /// Returns the selected slots in list order, or an empty list when no slots were given or
+        /// the delivery is pending.
         /// </summary>
         public List<CarteDeCasier> SélectionDeCasiers
         {
@@ -202,7 +203,7 @@ namespace DraroNo
             { 
                 List<CarteDeCasier> sélectionDeCasiers = new List<CarteDeCasier>();
 
-                if (cartesDeCasier != null)
+                if (cartesDeCasier != null && !AcquisitionEnAttente)
                 {
                     foreach (int index in casiersListBox.SelectedIndices)
                     {
@@ -342,6 +343,9 @@ namespace DraroNo
 
                     // Conversion explicite, information indiquée par validation par contrôle
                     Quantité = (int)quantitéNumericUpDown.Value,
+
+                    // Une livraison en attente n'occupe encore aucun casier
+                    EnAttente = enAttenteCheckBox.Checked,
 
                     // Le champ de la date est laissé vide pour une date non fournie
                     Date = dateAcquisitionDateTimePicker.Checked ? dateAcquisitionDateTimePicker.Value.Date : null,

@@ -93,6 +93,14 @@ public class FichierÉditionTests : FenêtreDeTest
     }
 
     [Fact]
+    public void Ouvrir_LeFichierCourant_GardeCeQueLaSauvegardeYÉcrit()
+    {
+        Cellier.Insérer(new Vin { Nom = "Ajouté" });
+        Ouvrir(fichier);
+        Assert.Contains("Ajouté", Noms("casiersDataGridView"));
+    }
+
+    [Fact]
     public void Ouvrir_FichierIllisible_GardeLeCellierCourant()
     {
         Cellier avant = Cellier;

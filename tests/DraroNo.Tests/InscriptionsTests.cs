@@ -137,6 +137,21 @@ public class InscriptionsTests : FenêtreDeTest
     }
 
     [Fact]
+    public void NouvelleAcquisition_EnAttenteEnregistréeSansBouteille()
+    {
+        Menu<FormulaireÉditeurInscription>("acquisitionsNouvelleAcquisitionToolStripMenuItem_Click", f =>
+        {
+            NommerVin(f, "Domaine Nouveau");
+            C<NumericUpDown>(f, "quantitéNumericUpDown").Value = 2;
+            C<CheckBox>(f, "enAttenteCheckBox").Checked = true;
+            Accepter(f);
+        });
+        Vin vin = Vin("Domaine Nouveau");
+        Assert.Equal(0, Cellier.CompterCasiersAvecVin(vin.Id));
+        Assert.True(Cellier.CatalogueDeAcquisitions.Select(c => c.GetAcquisition()).Single(a => a.IdVin == vin.Id).EnAttente);
+    }
+
+    [Fact]
     public void AcquérirSélection_NouvelAchatDuVinDansLesCasiersLibres()
     {
         Vin clos = Vin("Clos Témoin");
@@ -201,11 +216,16 @@ public class InscriptionsTests : FenêtreDeTest
     public void Archiver_RetireLeVinQueLesArchivesRestaurent()
     {
         Vin clos = Vin("Clos Témoin");
+        Menu<FormulaireLibération>("casiersLibérerSélectionToolStripMenuItem_Click", f => Cliquer(f, "accepterButton"), 4);
         Appeler("sélectionnerVin", clos.Id);
         Menu<Form>("vinsArchiverSélectionToolStripMenuItem_Click", Oui);
         Assert.True(clos.EstArchivé);
         Assert.Null(Vin("Clos Témoin"));
         Assert.Contains("Clos Témoin", File.ReadAllText(fenêtre.DépôtArchives.FichierTexte));
+        // L'archivage ne s'annule pas, ni la libération qui l'a précédé.
+        Appeler("éditerAnnulerOpérationToolStripMenuItem_Click", fenêtre, EventArgs.Empty);
+        Assert.Null(Vin("Clos Témoin"));
+        Assert.True(Cellier[4].EstLibre);
 
         string[] proposés = [];
         Menu<FormulaireArchives>("outilsArchivesToolStripMenuItem_Click", f =>
