@@ -47,6 +47,7 @@ namespace DraroNo.Formulaires {
         }
 
         protected override void OnLoad(EventArgs e) {
+            base.OnLoad(e);
             Utilitaires.RécupérerÉtat(this);
             Localiser();
         }
@@ -108,6 +109,8 @@ namespace DraroNo.Formulaires {
             }
 
             démarrerBackgroundWorker(listeDePlats);
+
+            ignorerSélectionsDePlats = false;
         }
 
         private void platsListBox_SelectedIndexChanged(object sender, EventArgs e) {
@@ -241,9 +244,9 @@ namespace DraroNo.Formulaires {
                 return;
             }
 
-            // Starting a new search cancels any worker still running and replaces it. The
-            // cancelled worker still raises RunWorkerCompleted with Cancelled set, so its partial
-            // result is never shown.
+            // Starting a new search cancels any worker still running and replaces it. A replaced
+            // worker's RunWorkerCompleted is ignored, so its result is never shown, even when it
+            // had passed its last cancellation check.
             if (backgroundWorker != null && backgroundWorker.IsBusy) {
                 backgroundWorker.CancelAsync();
             }
@@ -301,7 +304,7 @@ namespace DraroNo.Formulaires {
             // also leaves no wine selected.
             vinsListBox.ClearSelected();
 
-            if (e.Cancelled || e.Error != null) {
+            if (e.Cancelled || e.Error != null || sender != backgroundWorker) {
                 return;
             }
 
@@ -314,9 +317,6 @@ namespace DraroNo.Formulaires {
                     vinsListBox.Items.Add(vinItem);
                 }
             }
-
-            // The flag is cleared only after a search that was not cancelled and did not fail.
-            ignorerSélectionsDePlats = false;
         }
     }
 }
