@@ -166,14 +166,12 @@ public partial class FormulaireGraphiqueAchats : Form
     private void canvasPanel_Paint(object sender, PaintEventArgs e)
     {
         base.OnPaint(e);
-        using (var g = e.Graphics)
-        {
-            // Order matters: the horizontal axis sets each visible item's X, which the bars then
-            // read to place themselves.
-            dessinerAxeHorizontal(g);
-            dessinerAxeVertical(g);
-            dessinerBarres(g);
-        }
+        var g = e.Graphics;
+        // Order matters: the horizontal axis sets each visible item's X, which the bars then
+        // read to place themselves.
+        dessinerAxeHorizontal(g);
+        dessinerAxeVertical(g);
+        dessinerBarres(g);
     }
 
     private void canvasPanel_Resize(object sender, EventArgs e)
@@ -218,6 +216,7 @@ public partial class FormulaireGraphiqueAchats : Form
                         // Button states are recomputed on every paint because scrolling and
                         // resizing change which months fit.
                         gaucheButton.Enabled = (premierItem > 0);
+                        droiteButton.Enabled = false;
 
                         DateTime date = new DateTime(débutAnnée.Value, débutMois.Value, 1);
                         date = date.AddMonths(premierItem);
