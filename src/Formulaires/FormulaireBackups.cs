@@ -46,9 +46,9 @@ public partial class FormulaireBackups : Form
         var prefixeFichiers = Path.GetFileNameWithoutExtension(fichierCellier);
         // For a cellar file named Cave, this matches names such as Cave_backup_20241503.zip, which
         // is dated 15 March 2024.
-        var reg = new Regex(Regex.Escape(prefixeFichiers) + @"_backup_[0-9]{8}.zip");
+        var reg = new Regex("^" + Regex.Escape(prefixeFichiers) + @"_backup_[0-9]{8}.zip$");
         var fichiers = Directory.GetFiles(dossierCellier, "*.zip");
-        return fichiers.Where(path => reg.IsMatch(path)).ToList();
+        return fichiers.Where(path => reg.IsMatch(Path.GetFileName(path))).ToList();
     }
 
     // Suppimre les backups du cellier dont la période de conservation est échue
@@ -71,7 +71,8 @@ public partial class FormulaireBackups : Form
                 continue;
 
             // yyyyddMM : YYYY année, dd jour MM mois
-            var dateBackup = DateTime.ParseExact(match.Value.Substring(0, 8), "yyyyddMM", CultureInfo.InvariantCulture);
+            if (!DateTime.TryParseExact(match.Value.Substring(0, 8), "yyyyddMM", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dateBackup))
+                continue;
             if (dateBackup < dateLimite) {
                 listeFichiersÉchus.Add(file);
             }
