@@ -43,6 +43,7 @@ namespace DraroNo
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             // Window state is restored before localising, so translated texts are applied last.
             Utilitaires.RécupérerÉtat(this);
             Localiser();
@@ -85,6 +86,11 @@ namespace DraroNo
             else if (Fichier != null)
             {
                 cellier = new Cellier(Fichier);
+                // Un fichier illisible laisse un cellier vide sans nom de fichier.
+                if (cellier.NomDeFichier == null)
+                {
+                    cellier = null;
+                }
             }
 
             // Either constructor may leave no cellar, so the message depends on the chosen mode.
