@@ -62,6 +62,7 @@ namespace DraroNo.Formulaires
 
     protected override void OnLoad(EventArgs e)
     {
+      base.OnLoad(e);
       // The saved state is restored before translation, so translated texts take precedence over
       // any restored ones.
       Utilitaires.RécupérerÉtat(this);

@@ -116,6 +116,7 @@ internal partial class FormulairePropos: Form
     /// <param name="e"></param>
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

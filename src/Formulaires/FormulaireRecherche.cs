@@ -45,6 +45,7 @@ namespace DraroNo.Formulaires
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             // Saved window state is restored before the checkbox setting, and localisation runs
             // last so it translates the final controls.
             Utilitaires.RécupérerÉtat(this);
