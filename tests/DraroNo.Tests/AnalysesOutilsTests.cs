@@ -60,6 +60,29 @@ public class AnalysesOutilsTests : FenêtreDeTest
     }
 
     [Fact]
+    public void Achats_LeBoutonDroitSÉteintQuandTousLesMoisTiennentEtLeDessinLaisseSesGraphics()
+    {
+        var droite = new List<bool>();
+        Exception? erreur = null;
+        Menu<FormulaireGraphiqueAchats>("analysesGraphiqueAchatsToolStripMenuItem_Click", f =>
+        {
+            var panneau = C<Panel>(f, "canvasPanel");
+            foreach (int largeur in new[] { 150, 1000 })
+            {
+                panneau.Width = largeur;
+                droite.Add(C<Button>(f, "droiteButton").Enabled);
+            }
+            using var image = new Bitmap(10, 10);
+            using var g = Graphics.FromImage(image);
+            typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(panneau, [new PaintEventArgs(g, Rectangle.Empty)]);
+            erreur = Record.Exception(() => g.Clear(Color.White));
+            f.Close();
+        });
+        Assert.Equal([true, false], droite);
+        Assert.Null(erreur);
+    }
+
+    [Fact]
     public void Accords_LePlatChoisiMontreSesVinsEtLeVinChoisiEstSélectionné()
     {
         Modales.Fermer(() =>
@@ -77,6 +100,32 @@ public class AnalysesOutilsTests : FenêtreDeTest
         });
         var casiers = Champ<DataGridView>("casiersDataGridView");
         Assert.Equal(2, ((CarteDeCasier)casiers.CurrentRow.DataBoundItem).Casier);
+    }
+
+    [Fact]
+    public void Accords_LaDernièreRechercheLancéeEmporteSurCellesEnCours()
+    {
+        Modales.Fermer(() =>
+        {
+            Appeler("analysesAccordsToolStripMenuItem_Click", fenêtre, EventArgs.Empty);
+            var accords = Application.OpenForms.OfType<FormulaireAccords>().Single();
+            var plats = C<ListBox>(accords, "platsListBox");
+            List<string> vins()
+            {
+                SpinWait.SpinUntil(() => { Application.DoEvents(); return !Privé<System.ComponentModel.BackgroundWorker>(accords, "backgroundWorker").IsBusy; }, 5000);
+                return C<ListBox>(accords, "vinsListBox").Items.Cast<object>().Select(v => v.ToString()).ToList();
+            }
+            // La recherche du poisson a fini son travail sans voir l'annulation quand celle de l'agneau part.
+            C<TextBox>(accords, "rechercheTextBox").Text = "poisson";
+            Thread.Sleep(300);
+            C<TextBox>(accords, "rechercheTextBox").Text = "agneau";
+            Assert.Equal(["Château Témoin 1990"], vins());
+            // Un plat choisi puis un autre désélectionné pendant la recherche.
+            plats.SetSelected(2, true);
+            plats.SetSelected(0, false);
+            Assert.Equal(["Riesling Témoin 2019"], vins());
+            accords.Close();
+        });
     }
 
     [Fact]
@@ -143,6 +192,8 @@ public class AnalysesOutilsTests : FenêtreDeTest
         string récent = Path.Combine(dossier, "cave" + DateTime.Now.AddMonths(-2).ToString("_backup_yyyyddMM") + ".zip");
         File.WriteAllText(vieux, "");
         File.WriteAllText(récent, "");
+        string autreCellier = Path.Combine(dossier, "ma" + Path.GetFileName(vieux));
+        File.WriteAllText(autreCellier, "");
         var vins = Champ<DataGridView>("vinsDataGridView");
         int nom = vins.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Nom").Index;
         string? langue = null;
@@ -165,6 +216,7 @@ public class AnalysesOutilsTests : FenêtreDeTest
             Assert.Equal(10, Cellier.Tâches.Count);
             Assert.False(File.Exists(vieux));
             Assert.True(File.Exists(récent));
+            Assert.True(File.Exists(autreCellier));
             Assert.StartsWith("Français", langue);
         }
         finally

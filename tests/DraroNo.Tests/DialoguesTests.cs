@@ -81,6 +81,23 @@ public class DialoguesTests : FenêtreDeTest
     }
 
     [Fact]
+    public void Démarrage_UnFichierIllisibleNOuvreAucunCellier()
+    {
+        string abîmé = Path.Combine(dossier, "abîmé.drarono");
+        File.WriteAllText(abîmé, "pas un cellier");
+        using var démarrage = new FormulaireChoisirCellier();
+        var titres = Modales.Fermer(() =>
+        {
+            démarrage.Show();
+            C<RadioButton>(démarrage, "ouvrirCellierRadioButton").Checked = true;
+            C<TextBox>(démarrage, "fichierTextBox").Text = abîmé;
+            Cliquer(démarrage, "accepterButton");
+        });
+        Assert.Null(démarrage.Cellier);
+        Assert.Equal("Cellier invalide", titres.Last());
+    }
+
+    [Fact]
     public void Tâches_CocherMarqueLaTâcheFaiteEtGardeLÉtapeDAnnulation()
     {
         var pile = Champ<PileModifications>("pileModifications");
