@@ -43,6 +43,7 @@ public partial class FormulaireArchives : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

@@ -104,6 +104,7 @@ public partial class FormulaireBackups : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

@@ -36,6 +36,7 @@ public partial class FormulaireChoisirPays : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

@@ -34,6 +34,7 @@ public partial class FormulaireChoisirRégion : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

@@ -28,6 +28,7 @@ public partial class FormulaireDimensionCellier : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

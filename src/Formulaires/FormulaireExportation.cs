@@ -46,6 +46,7 @@ public partial class FormulaireExportation : Form
     /// </summary>
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
         Clipboard.SetText(textBox.Text);

@@ -73,6 +73,7 @@ public partial class FormulaireGraphiqueAchats : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

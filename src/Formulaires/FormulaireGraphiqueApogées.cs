@@ -48,6 +48,7 @@ public partial class FormulaireGraphiqueApogées : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

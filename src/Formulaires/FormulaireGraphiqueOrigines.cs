@@ -35,6 +35,7 @@ public partial class FormulaireGraphiqueOrigines : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

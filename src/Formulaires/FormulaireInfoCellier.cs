@@ -13,6 +13,7 @@ public partial class FormulaireInfoCellier : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

@@ -20,6 +20,7 @@ public partial class FormulaireJournaux : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
         rafraîchir();

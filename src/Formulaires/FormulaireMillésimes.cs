@@ -30,6 +30,7 @@ public partial class FormulaireMillésimes : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

@@ -310,6 +310,7 @@ namespace DraroNo.Formulaires
 		
 		protected override void OnLoad(EventArgs e)
 		{
+			base.OnLoad(e);
 			Utilitaires.RécupérerÉtat(this);
 			this.Localiser();
 			

@@ -49,6 +49,7 @@ namespace DraroNo.Formulaires {
         }
 
         protected override void OnLoad(EventArgs e) {
+            base.OnLoad(e);
             Utilitaires.RécupérerÉtat(this);
 
             Localiser();

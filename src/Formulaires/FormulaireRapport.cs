@@ -68,6 +68,7 @@ public partial class FormulaireRapport: Form
     /// <param name="e"></param>
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
 

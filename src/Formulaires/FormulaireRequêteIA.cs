@@ -53,6 +53,7 @@ public partial class FormulaireRequêteIA : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

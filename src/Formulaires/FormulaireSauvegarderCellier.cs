@@ -33,6 +33,7 @@ public partial class FormulaireSauvegarderCellier : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }

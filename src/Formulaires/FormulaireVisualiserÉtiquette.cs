@@ -12,6 +12,7 @@ public partial class FormulaireVisualiserÉtiquette : Form
 
     protected override void OnLoad(EventArgs e)
     {
+        base.OnLoad(e);
         Utilitaires.RécupérerÉtat(this);
         Localiser();
     }
