@@ -291,7 +291,8 @@ namespace DraroNo
             lignes.Insert(0, "<h1 style=\"text-align: center\">" + Utilitaires.Localiser(149, "Vins enregistrés au cellier") + "</h1>");
 
             // Affichage du rapport
-            new FormulaireRapport(lignes, "00022").ShowDialog();
+            using FormulaireRapport rapport = new FormulaireRapport(lignes, "00022");
+            rapport.ShowDialog();
         }
 
         private void analysesListeSortiesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -371,7 +372,8 @@ namespace DraroNo
             lignes.Insert(0, "<h1 style=\"text-align: center\">" + Utilitaires.Localiser(151, "Casiers libérés du cellier") + "</h1>");
 
             // Affichage du rapport
-            new FormulaireRapport(lignes, "00028").ShowDialog();
+            using FormulaireRapport rapport = new FormulaireRapport(lignes, "00028");
+            rapport.ShowDialog();
         }
 
         private void analysesListeCasiersToolStripMenuItem_Click(object sender, EventArgs e)
@@ -419,7 +421,8 @@ namespace DraroNo
             lignes.Insert(0, "<h1 style=\"text-align: center\">" + Utilitaires.Localiser(152, "Casiers occupés du cellier") + "</h1>");
 
             // Affichage du rapport
-            new FormulaireRapport(lignes, "00029").ShowDialog();
+            using FormulaireRapport rapport = new FormulaireRapport(lignes, "00029");
+            rapport.ShowDialog();
         }
 
         private void outilsOptionsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -8,10 +8,6 @@ public class AnalysesTests
 {
     static AnalysesTests() => Modales.Fermer(() => Utilitaires.Localiser(0));
 
-    // Sous Mono, la fin d'un WebBrowser d'un test précédent (un rapport jamais disposé) arrête le
-    // moteur de tous ceux qui existent : elle est traitée ici, avant que l'aide crée le sien.
-    public AnalysesTests() => Modales.Nettoyer();
-
     private static object? champ(object o, string nom) =>
         o.GetType().GetField(nom, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(o);
 

@@ -9,19 +9,8 @@ namespace DraroNo.Tests;
 /// </summary>
 static class Modales
 {
-    public static void Nettoyer()
-    {
-        GC.Collect();
-        GC.WaitForPendingFinalizers();
-        Application.DoEvents();
-    }
-
     public static List<string> Fermer(Action action, Func<Form, bool>? répondre = null)
     {
-        // Sous Mono, une fenêtre d'un test précédent que le ramasse-miettes finalise, ou dont les
-        // messages de destruction attendent, peut fermer la boîte modale ouverte pendant l'action :
-        // tout cela est traité avant.
-        Nettoyer();
         var titres = new List<string>();
         using var minuterie = new System.Windows.Forms.Timer { Interval = 50 };
         minuterie.Tick += (_, _) =>
