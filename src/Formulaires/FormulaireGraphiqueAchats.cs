@@ -19,8 +19,8 @@ public partial class FormulaireGraphiqueAchats : Form
         public float? X = null;
     }
 
-    private int largeurGraphique => canvasPanel.Width - (2 * 25);
-    private int hauteurGraphique => canvasPanel.Height - (2 * 25);
+    private int largeurGraphique => canvasPanel.Width - (2 * MARGE);
+    private int hauteurGraphique => canvasPanel.Height - (2 * MARGE);
 
 
     private List<ItemData> data = [];
@@ -271,19 +271,19 @@ public partial class FormulaireGraphiqueAchats : Form
                     using (StringFormat format = new StringFormat())
                     {
                         Point position1 = new Point(MARGE, canvasPanel.Height - 50);
-                        Point position2 = new Point(MARGE, 25);
+                        Point position2 = new Point(MARGE, MARGE);
                         g.DrawLine(pen, position1, position2);
 
                         // Divides the drawing height into twelve steps for the dashed horizontal
                         // gridlines.
-                        float arcLength = ((canvasPanel.Height - (2 * 25)) - MARGE) / 12f;
+                        float arcLength = ((canvasPanel.Height - (2 * MARGE)) - MARGE) / 12f;
                         int i = 1;
                         int y;
                         do
                         {
                             // i is incremented here, so each pass moves one step up from the base
                             // of the chart.
-                            y = (int)Math.Round(canvasPanel.Height - (2 * 25) - (i++ * arcLength));
+                            y = (int)Math.Round(canvasPanel.Height - (2 * MARGE) - (i++ * arcLength));
 
                             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                             pen.Color = Color.LightGray;
