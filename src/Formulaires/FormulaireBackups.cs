@@ -133,7 +133,7 @@ public partial class FormulaireBackups : Form
         // listeFichiersBackup and listeDates stay parallel. Names with an impossible date, such as
         // month 13, are dropped without notice.
         for (var c = 0; c < listeFichiersBackup.Count;) {
-            var datatrouvée = false;
+            var dateTrouvée = false;
             var match = ereg.Match(listeFichiersBackup[c]);
             if (match.Success) {
                 var d = match.Value.Substring(0, 8);
@@ -141,13 +141,13 @@ public partial class FormulaireBackups : Form
                     // yyyyddMM : YYYY année, dd jour MM mois
                     var date = DateTime.ParseExact(d, "yyyyddMM", CultureInfo.InvariantCulture);
                     listeDates.Add(date);
-                    datatrouvée = true;
+                    dateTrouvée = true;
                 }
                 catch {
                 }
             }
 
-            if (datatrouvée)
+            if (dateTrouvée)
                 c++;
             else
                 listeFichiersBackup.RemoveAt(c);

@@ -276,14 +276,14 @@ public partial class FormulaireGraphiqueAchats : Form
 
                         // Divides the drawing height into twelve steps for the dashed horizontal
                         // gridlines.
-                        float arcLength = ((canvasPanel.Height - (2 * MARGE)) - MARGE) / 12f;
+                        float hauteurPas = ((canvasPanel.Height - (2 * MARGE)) - MARGE) / 12f;
                         int i = 1;
                         int y;
                         do
                         {
                             // i is incremented here, so each pass moves one step up from the base
                             // of the chart.
-                            y = (int)Math.Round(canvasPanel.Height - (2 * MARGE) - (i++ * arcLength));
+                            y = (int)Math.Round(canvasPanel.Height - (2 * MARGE) - (i++ * hauteurPas));
 
                             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                             pen.Color = Color.LightGray;
@@ -296,7 +296,7 @@ public partial class FormulaireGraphiqueAchats : Form
                             position2 = new Point((int)Math.Round(MARGE * 1.25), y);
                             g.DrawLine(pen, position1, position2);
 
-                            y = (int)Math.Round(y - arcLength);
+                            y = (int)Math.Round(y - hauteurPas);
                         } while (y >= MARGE - pen.Width);
 
                         if (maximumAchatsMensuels > 0)

@@ -195,15 +195,15 @@ namespace DraroNo.Formulaires
 
             // Example: 2 racks, 0 wines and 3 purchases give a count of 5, and the summary shows
             // "5 occurrence(s) trouvée(s)."
-            int nbOccurences =  casiers.Count + vins.Count + acquisitions.Count;
+            int nbOccurrences =  casiers.Count + vins.Count + acquisitions.Count;
 
-            if (nbOccurences == 0)
+            if (nbOccurrences == 0)
             {
                 MessageBox.Show(Utilitaires.Localiser(291, "Aucune occurrence trouvée."), Utilitaires.Localiser(293, "Sommaire de recherche"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                MessageBox.Show(string.Format(Utilitaires.Localiser(292, "{0} occurrence(s) trouvée(s)."), nbOccurences), Utilitaires.Localiser(293, "Sommaire de recherche"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(Utilitaires.Localiser(292, "{0} occurrence(s) trouvée(s)."), nbOccurrences), Utilitaires.Localiser(293, "Sommaire de recherche"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
