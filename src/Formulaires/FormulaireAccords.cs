@@ -178,12 +178,12 @@ namespace DraroNo.Formulaires {
         }
 
         private void chatbotButton_Click(object sender, EventArgs e) {
-            var vinItems = new List<Vin>();
+            var vins = new List<Vin>();
             if (cellier != null) {
                 foreach (CarteDeVin carte in cellier.CatalogueDeVins) {
                     Vin? vin = carte.GetVin();
                     if (vin != null) {
-                        vinItems.Add(vin);
+                        vins.Add(vin);
                     }
                 }
             }
@@ -192,7 +192,7 @@ namespace DraroNo.Formulaires {
             string? recherche = rechercheTextBox.Text.Trim().Length > 0 ?
                 rechercheTextBox.Text.Trim() : null;
 
-            var formulaire = new FormulaireRequêteIA(vinItems, recherche);
+            var formulaire = new FormulaireRequêteIA(vins, recherche);
             if (formulaire.ShowDialog() != DialogResult.OK) {
                 return;
             }
@@ -275,7 +275,7 @@ namespace DraroNo.Formulaires {
                     return;
                 }
 
-                string? accord = accordsSélectionnés[i].ToString();
+                string? accord = accordsSélectionnés[i];
 
                 if (accord != null) {
                     // This runs on the worker thread and reads cellier from there.
