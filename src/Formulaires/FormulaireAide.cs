@@ -368,8 +368,7 @@ namespace DraroNo.Formulaires
         {
             try
             {
-                int slice = splitContainer!.SplitterDistance;
-                Settings.Default.FormulaireAideSlice = slice.ToString();
+                Settings.Default.FormulaireAideSlice = splitContainer!.SplitterDistance.ToString();
                 Settings.Default.Save();
                 return true;
             }
@@ -383,10 +382,9 @@ namespace DraroNo.Formulaires
         {
             try
             {
-                string slice = Settings.Default.FormulaireAideSlice;
                 // A missing or non-numeric saved value throws and is caught, leaving the designer
                 // default of 310.
-                splitContainer!.SplitterDistance = int.Parse(slice);
+                splitContainer!.SplitterDistance = int.Parse(Settings.Default.FormulaireAideSlice);
                 return true;
             }
             catch
