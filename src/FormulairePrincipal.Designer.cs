@@ -804,10 +804,10 @@ namespace DraroNo
             this.vinsÉditerSélectionToolStripContextMenuItem.ImageScaling = ToolStripItemImageScaling.None;
             this.vinsÉditerSélectionToolStripContextMenuItem.Name = "vinsÉditerSélectionToolStripContextMenuItem";
             this.vinsÉditerSélectionToolStripContextMenuItem.Size = new System.Drawing.Size(171, 22);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeComponentOngletAcquisitionsEtPanneaux();
+            this.InitializeComponentPanneauxVinEtAcquisition();
+            this.InitializeComponentMenusEtBarreOutils();
+            this.InitializeComponentBarreÉtat();
         }
 
         private System.ComponentModel.Container components;

@@ -2,7 +2,7 @@ namespace DraroNo
 {
     public partial class FormulairePrincipal : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart2()
+        private void InitializeComponentOngletAcquisitionsEtPanneaux()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.vinsÉditerSélectionToolStripContextMenuItem.Text = "Éditer...";

@@ -3,9 +3,9 @@ namespace DraroNo;
 partial class FormulairePrincipal
 {
     /// <summary>
-    /// Must run after the other parts, since it resumes layout and calls EndInit.
+    /// Must run last in InitializeComponent, since it resumes layout and calls EndInit.
     /// </summary>
-    private void InitializeComponentPart5()
+    private void InitializeComponentBarreÉtat()
     {
         System.ComponentModel.ComponentResourceManager resources = new(typeof(FormulairePrincipal));
         // 

@@ -7,7 +7,7 @@ namespace DraroNo
     public partial class FormulairePrincipal : Form
     {
         /********************************************/
-        private void InitializeComponentPart4()
+        private void InitializeComponentMenusEtBarreOutils()
         {
             ////
             // Édition Items...

@@ -5,7 +5,7 @@ namespace DraroNo
 {
     public partial class FormulairePrincipal : Form
     {
-        private void InitializeComponentPart3()
+        private void InitializeComponentPanneauxVinEtAcquisition()
         {
             boucheLabel2.Dock = DockStyle.Fill;
             boucheLabel2.ForeColor = SystemColors.InactiveCaption;
