@@ -459,7 +459,7 @@ public partial class FormulairePrincipal : Form
     hintMarqueeText = hintMarqueeText.Substring(1) + caractèreEnTête;
     hintToolStripStatusLabel.Text = hintMarqueeText;
   }
-  private int MeasurerLargeurRequise(Font police, string? texte)
+  private int mesurerLargeurRequise(Font police, string? texte)
   {
     if (texte == null) return 0;
     // An unbounded size lets the measurement return the text's full natural width.
@@ -467,7 +467,7 @@ public partial class FormulairePrincipal : Form
   }
   private void activerEffetMarqueeHintAuBesoin()
   {
-    bool requiertEffet = MeasurerLargeurRequise(hintToolStripStatusLabel.Font, hintOriginalText) >
+    bool requiertEffet = mesurerLargeurRequise(hintToolStripStatusLabel.Font, hintOriginalText) >
                          hintToolStripStatusLabel.Size.Width;
     // When the scroll timer already matches the need for scrolling, the timers are left as they
     // are.

@@ -178,7 +178,7 @@ namespace DraroNo
         /// </summary>
         /// <param name="sender">Source de l'évènement.</param>
         /// <param name="e">Arguments.</param>
-        private void acquisitionssDataGridView_CellDoubleClick(object? sender, DataGridViewCellEventArgs e)
+        private void acquisitionsDataGridView_CellDoubleClick(object? sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
                 éditerAcquisition(acquisitionsDataGridView.Rows[e.RowIndex].DataBoundItem as Carte);

@@ -74,7 +74,7 @@ namespace DraroNo
             this.acquisitionsDataGridView.Size = new System.Drawing.Size(299, 709);
             this.acquisitionsDataGridView.TabIndex = 1;
             this.acquisitionsDataGridView.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dataGridView_CellContextMenuStripNeeded);
-            this.acquisitionsDataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.acquisitionssDataGridView_CellDoubleClick);
+            this.acquisitionsDataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.acquisitionsDataGridView_CellDoubleClick);
             this.acquisitionsDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView_DataError);
             this.acquisitionsDataGridView.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.dataGridView_RowPrePaint);
             this.acquisitionsDataGridView.SelectionChanged += new System.EventHandler(this.dataGridView_SelectionChanged);

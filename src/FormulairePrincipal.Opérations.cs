@@ -378,7 +378,7 @@ namespace DraroNo
             éditerVin(carte.GetVin());
         }
 
-        private void éditerVin(Vin? vin, bool affichierÉvaluation = false)
+        private void éditerVin(Vin? vin, bool afficherÉvaluation = false)
         {
             if (vin == null)
             {
@@ -398,7 +398,7 @@ namespace DraroNo
                 évaluation = new Évaluation();
                 vin.IdÉvaluation = évaluation.Id;
             }
-            if (new FormulaireÉditeurInscription(FormulaireÉditeurInscription.TypeFonctionnalité.ÉditionVin, vin, null, évaluation, null, affichierÉvaluation).ShowDialog(this) != DialogResult.OK)
+            if (new FormulaireÉditeurInscription(FormulaireÉditeurInscription.TypeFonctionnalité.ÉditionVin, vin, null, évaluation, null, afficherÉvaluation).ShowDialog(this) != DialogResult.OK)
             {
                 if (!évaluationExistante)
                 {

@@ -227,13 +227,13 @@ namespace DraroNo
                 CarteDeAcquisition carteDAcquisition = carteDeAcquisitionSélectionnée();  // Acquisition réfèrant au casier à sélectionner
                 if (carteDAcquisition != null)
                 {
-                    string aquisitionId = carteDAcquisition.GetAcquisition()?.Id;
-                    if (aquisitionId == null)
+                    string acquisitionId = carteDAcquisition.GetAcquisition()?.Id;
+                    if (acquisitionId == null)
                     {
                         return;
                     }
 
-                    sélectionnerCasierContenantAcquisition(aquisitionId, true);
+                    sélectionnerCasierContenantAcquisition(acquisitionId, true);
                 }
             }
         }
