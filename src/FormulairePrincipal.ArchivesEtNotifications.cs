@@ -179,12 +179,12 @@ public partial class FormulairePrincipal : Form
       // nbFichiers starts at the entry count and drops by one per successful extraction. With 5
       // entries and 2 failures it ends at 2, which is below 5, so the status reads as partial
       // failure. If it stays at 5, nothing was extracted and the status reads as complete failure.
-      foreach (var nomFichier in archive.Entries)
+      foreach (var entrée in archive.Entries)
       {
-        string cheminEtNomFichier = Path.Combine(répertoireBackup, nomFichier.Name);
+        string cheminEtNomFichier = Path.Combine(répertoireBackup, entrée.Name);
         try
         {
-          nomFichier.ExtractToFile(cheminEtNomFichier, overwrite: true);
+          entrée.ExtractToFile(cheminEtNomFichier, overwrite: true);
           // Taking each extracted path out of the before-restore list leaves only files that the
           // backup does not contain. Those leftovers are the ones deleted further down.
           fichiersCellierAvant.Remove(cheminEtNomFichier);
@@ -196,7 +196,7 @@ public partial class FormulairePrincipal : Form
           // Impossible à extraire, probablement le cellier actuel qui ne peut être écrasé
           // du fait qu'il est encore ouvert à partir de cette application
           //
-          listeFichiersErrones += (listeFichiersErrones.Length > 0 ? ", " : "") + nomFichier.Name;
+          listeFichiersErrones += (listeFichiersErrones.Length > 0 ? ", " : "") + entrée.Name;
           réussi = false;
         }
       }

@@ -531,20 +531,20 @@ namespace DraroNo
                 Utilitaires.Localiser(89, "Archiver un vin"),
                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 return;
-            string cv2 = vin.EnChaîneArchivage();
+            string fiche = vin.EnChaîneArchivage();
             Évaluation? évaluation = Cellier.GetÉvaluation(vin.IdÉvaluation);
             if (évaluation is not null)
-                cv2 += "\u001D" + évaluation.EnChaîneArchivage();
+                fiche += "\u001D" + évaluation.EnChaîneArchivage();
             bool résultat;
             // A wine already holding an archive index replaces its entry; otherwise a new entry is
             // added and its index stored on the wine.
             if (vin.IndexArchives is not null)
-                résultat = DépôtArchives.Remplacer(vin.IndexArchives.Value, cv2);
+                résultat = DépôtArchives.Remplacer(vin.IndexArchives.Value, fiche);
             else
             {
                 // Success also requires the store to return an index, since it is saved on the
                 // wine for later replacement.
-                résultat = DépôtArchives.Ajouter(cv2, out int? index) && index is not null;
+                résultat = DépôtArchives.Ajouter(fiche, out int? index) && index is not null;
                 vin.IndexArchives = index;
             }
             if (résultat)

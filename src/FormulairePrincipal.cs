@@ -75,14 +75,14 @@ public partial class FormulairePrincipal : Form
         // Each card type is paired with the ascending and descending sort menus of its grid. The
         // cards are built with null arguments only so their properties can be read by reflection.
         List<(Carte carte,
-            ToolStripMenuItem parGridone, ToolStripMenuItem parGridone2)> mappage =
+            ToolStripMenuItem triAscendantPar, ToolStripMenuItem triDescendantPar)> mappage =
         [
             ( new CarteDeCasier(null, null, 0), casiersTriAscendantParToolStripMenuItem, casiersTriDescendantParToolStripMenuItem),
             ( new CarteDeVin(null, null, 0), vinsTriAscendantParToolStripMenuItem, vinsTriDescendantParToolStripMenuItem),
             ( new CarteDeAcquisition(null, null), acquisitionsTriAscendantParToolStripMenuItem, acquisitionsTriDescendantParToolStripMenuItem)
         ];
 
-        foreach ((Carte carte, ToolStripMenuItem parGridone, ToolStripMenuItem parGridone2) in mappage)
+        foreach ((Carte carte, ToolStripMenuItem triAscendantPar, ToolStripMenuItem triDescendantPar) in mappage)
         {
             DataGridView? grille = null;
 
@@ -138,8 +138,8 @@ public partial class FormulairePrincipal : Form
 
                     attribuerHint(subMenu2, string.Format(Utilitaires.Localiser(13, "Effectue un tri descendant de la grille selon la colonne {0}."), nom));
 
-                    parGridone.DropDownItems.Add(subMenu);
-                    parGridone2.DropDownItems.Add(subMenu2);
+                    triAscendantPar.DropDownItems.Add(subMenu);
+                    triDescendantPar.DropDownItems.Add(subMenu2);
                 }
             }
         }

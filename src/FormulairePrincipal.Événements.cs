@@ -662,15 +662,15 @@ namespace DraroNo
         /// </summary>
         private void triGrilleParToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem tag = sender as ToolStripMenuItem;
-            if (tag == null)
+            ToolStripMenuItem élément = sender as ToolStripMenuItem;
+            if (élément == null)
             {
                 return;
             }
 
-            bool croissant = (tag.OwnerItem == casiersTriAscendantParToolStripMenuItem || tag.OwnerItem == vinsTriAscendantParToolStripMenuItem || tag.OwnerItem == acquisitionsTriAscendantParToolStripMenuItem);
+            bool croissant = (élément.OwnerItem == casiersTriAscendantParToolStripMenuItem || élément.OwnerItem == vinsTriAscendantParToolStripMenuItem || élément.OwnerItem == acquisitionsTriAscendantParToolStripMenuItem);
             // The item's Tag must hold the sorted property. Items without one are ignored.
-            PropertyInfo propriété = tag.Tag as PropertyInfo;
+            PropertyInfo propriété = élément.Tag as PropertyInfo;
             if (propriété == null)
             {
                 return;
@@ -710,28 +710,28 @@ namespace DraroNo
                 return;
             }
 
-            ToolStripMenuItem tag = sender as ToolStripMenuItem;
-            if (tag == null)
+            ToolStripMenuItem élément = sender as ToolStripMenuItem;
+            if (élément == null)
             {
                 return;
             }
 
-            if (tag == casiersTriAscendantParToolStripContextMenuItem || tag == casiersTriDescendantParToolStripContextMenuItem)
+            if (élément == casiersTriAscendantParToolStripContextMenuItem || élément == casiersTriDescendantParToolStripContextMenuItem)
             {
                 CarteDeCasier.PropriétéDeTri = dataGridViewEntêteColonneCliquée;
                 // Only the ascending item sorts ascending. The descending item, the only other
                 // match, sorts descending.
-                CarteDeCasier.OrdreDeTriCroissant = tag == casiersTriAscendantParToolStripContextMenuItem;
+                CarteDeCasier.OrdreDeTriCroissant = élément == casiersTriAscendantParToolStripContextMenuItem;
             }
-            else if (tag == vinsTriAscendantParToolStripContextMenuItem || tag == vinsTriDescendantParToolStripContextMenuItem)
+            else if (élément == vinsTriAscendantParToolStripContextMenuItem || élément == vinsTriDescendantParToolStripContextMenuItem)
             {
                 CarteDeVin.PropriétéDeTri = dataGridViewEntêteColonneCliquée;
-                CarteDeVin.OrdreDeTriCroissant = tag == vinsTriAscendantParToolStripContextMenuItem;
+                CarteDeVin.OrdreDeTriCroissant = élément == vinsTriAscendantParToolStripContextMenuItem;
             }
-            else if (tag == acquisitionsTriAscendantParToolStripContextMenuItem || tag == acquisitionsTriDescendantParToolStripContextMenuItem)
+            else if (élément == acquisitionsTriAscendantParToolStripContextMenuItem || élément == acquisitionsTriDescendantParToolStripContextMenuItem)
             {
                 CarteDeAcquisition.PropriétéDeTri = dataGridViewEntêteColonneCliquée;
-                CarteDeAcquisition.OrdreDeTriCroissant = tag == acquisitionsTriAscendantParToolStripContextMenuItem;
+                CarteDeAcquisition.OrdreDeTriCroissant = élément == acquisitionsTriAscendantParToolStripContextMenuItem;
             }
             else
             {
