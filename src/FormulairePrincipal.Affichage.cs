@@ -27,7 +27,7 @@ namespace DraroNo
 											 splitContainer.SplitterDistance,
 											 gaucheSplitContainer.SplitterDistance);
 
-				Settings.Default.FormulairePrincipalSlice = slice.ToString();
+				Settings.Default.FormulairePrincipalSlice = slice;
 
 				// Six comma-separated fields, a sort property and an ascending flag per grid in
 				// the order rack, wine, purchase; récupérerÉtat reads them back by position, so
@@ -104,21 +104,21 @@ namespace DraroNo
 					if (parts.Length >= 2)
 					{
 						CarteDeCasier.PropriétéDeTri = Int32.TryParse(parts[0], out Int32 propriétéCasier)
-													   ? (Int32?)propriétéCasier
+													   ? propriétéCasier
 													   : 0;
 						CarteDeCasier.OrdreDeTriCroissant = Boolean.Parse(parts[1]);
 					}
 					if (parts.Length >= 4)
 					{
 						CarteDeVin.PropriétéDeTri = Int32.TryParse(parts[2], out Int32 propriétéVin)
-													? (Int32?)propriétéVin
+													? propriétéVin
 													: 0;
 						CarteDeVin.OrdreDeTriCroissant = Boolean.Parse(parts[3]);
 					}
 					if (parts.Length >= 6)
 					{
 						CarteDeAcquisition.PropriétéDeTri = Int32.TryParse(parts[4], out Int32 propriétéAcquisition)
-															? (Int32?)propriétéAcquisition
+															? propriétéAcquisition
 															: 0;
 						CarteDeAcquisition.OrdreDeTriCroissant = Boolean.Parse(parts[5]);
 					}

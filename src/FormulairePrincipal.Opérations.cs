@@ -323,7 +323,7 @@ namespace DraroNo
                 // The suffix uses day before month (yyyyddMM), so 3 March 2024 gives
                 // "_backup_20240303" and 4 March gives "_backup_20240403". At most one backup file
                 // exists per calendar day, and a later save that day replaces it.
-                string nomFichierBackup = Path.GetDirectoryName(Cellier.NomDeFichier) + "\\" + Path.GetFileNameWithoutExtension(Cellier.NomDeFichier) + suffixeBackup + Path.GetExtension(".zip");
+                string nomFichierBackup = Path.GetDirectoryName(Cellier.NomDeFichier) + "\\" + Path.GetFileNameWithoutExtension(Cellier.NomDeFichier) + suffixeBackup + ".zip";
                 bool résultat;
                 try
                 {
@@ -582,7 +582,7 @@ namespace DraroNo
                 casiersAttribués.Add(casierLibre!.Value);
                 // Slot numbers are joined as "#3, #7 and #9": the separator before the last slot
                 // is the localized "and", and commas go elsewhere.
-                msg = msg + (i == 0 ? "" : i == quantité - 1 ? $" {Utilitaires.Localiser(198, "et")} " : ", ") + $"#{casierLibre!.Value.ToString()}";
+                msg = msg + (i == 0 ? "" : i == quantité - 1 ? $" {Utilitaires.Localiser(198, "et")} " : ", ") + $"#{casierLibre!.Value}";
             }
             rafraîchirContenuGrilles();
             rafraîchirListeTâches();

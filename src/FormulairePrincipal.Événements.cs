@@ -344,7 +344,7 @@ namespace DraroNo
 
                     // The "/" in this format string is the culture's date separator, not a literal
                     // slash.
-                    metadonnées += "&nbsp;&nbsp;&nbsp;&nbsp;" + dateSortie.Value.ToString($"yyyy/MM/dd HH:mm");
+                    metadonnées += "&nbsp;&nbsp;&nbsp;&nbsp;" + dateSortie.Value.ToString("yyyy/MM/dd HH:mm");
 
                     List<string> vins = OpérationsCasier.ExtraireVins(opération);
                     if (vins != null && vins.Count > 0)

@@ -709,7 +709,7 @@ namespace DraroNo
 
             if (Acquisition.UrlSource != null)
             {
-                Utilitaires.AfficherAdresseWeb((Uri) Acquisition.UrlSource);
+                Utilitaires.AfficherAdresseWeb(Acquisition.UrlSource);
             }
         }
 
