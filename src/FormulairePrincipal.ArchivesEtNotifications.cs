@@ -80,7 +80,7 @@ public partial class FormulairePrincipal : Form
       {
         // The archive record is split on the group separator. Field 0 is the wine and the optional
         // field 1 is its evaluation.
-        List<string> données = fiche.Split('\u001D').ToList();
+        List<string> données = fiche.Split(Utilitaires.DélimiteurDeSérialisation2).ToList();
         if(données.Count > 0)
         {
           //

@@ -534,7 +534,7 @@ namespace DraroNo
             string fiche = vin.EnChaîneArchivage();
             Évaluation? évaluation = Cellier.GetÉvaluation(vin.IdÉvaluation);
             if (évaluation is not null)
-                fiche += "\u001D" + évaluation.EnChaîneArchivage();
+                fiche += Utilitaires.DélimiteurDeSérialisation2 + évaluation.EnChaîneArchivage();
             bool résultat;
             // A wine already holding an archive index replaces its entry; otherwise a new entry is
             // added and its index stored on the wine.

@@ -286,7 +286,7 @@ namespace DraroNo.Formulaires
       {
         return;
       }
-      if(e.KeyChar == 8)
+      if(e.KeyChar == (char)Keys.Back)
       {
         return; // 'BackSpace'
       }
