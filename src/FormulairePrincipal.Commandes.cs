@@ -220,13 +220,12 @@ namespace DraroNo
             int gaugeX = e.CellBounds.X + gaugeMargin;
             int gaugeY = e.CellBounds.Y + 4;
             int gaugeW = e.CellBounds.Width - (2 * gaugeMargin);
-            int gaugeH2 = e.CellBounds.Height / 2 - 4;
             // The pointer is centred on the gauge position nv/3 of the width; gaugeMargin reserves
             // half a pointer width on each side so it stays inside the cell at both ends. Example:
             // gaugeX 10, gaugeW 90, nv 1, pointerW 8 gives 10 + 30 - 4 = 36.
             int pointerX = (int)Math.Round((gaugeX + ((nv / 3.0) * gaugeW)) - (pointerW / 2.0f));
             int pointerY = gaugeY + gaugeH;
-            e.Graphics.DrawImage(gauge, gaugeX, gaugeY, gaugeW, gaugeH2);
+            e.Graphics.DrawImage(gauge, gaugeX, gaugeY, gaugeW, gaugeH);
             e.Graphics.DrawImage(pointer, pointerX, pointerY, pointerW, gaugeH);
             // Marking the event handled stops the grid from painting the cell's default content
             // over the gauge.

@@ -491,7 +491,6 @@ namespace DraroNo
         {
             List<CarteDeCasier> cartesDeCasierActuelles = sélectionnerCasiers(carte => Cellier[carte.Casier].IdAcquisition == acquisition.Id);
             List<CarteDeCasier> casiersÀLibérer = new List<CarteDeCasier>();
-            List<CarteDeCasier> casiersÀAttribuer = new List<CarteDeCasier>();
 
             //--- Vérifie les casiers contenant déjà l'acquisition.
             foreach (var carte in cartesDeCasierActuelles)
