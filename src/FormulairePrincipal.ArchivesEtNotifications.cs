@@ -80,7 +80,7 @@ public partial class FormulairePrincipal : Form
       {
         // The archive record is split on the group separator. Field 0 is the wine and the optional
         // field 1 is its evaluation.
-        List<string> données = fiche.Split('\u001D').ToList();
+        List<string> données = fiche.Split(Utilitaires.DélimiteurDeSérialisation2).ToList();
         if(données.Count > 0)
         {
           //
@@ -179,12 +179,12 @@ public partial class FormulairePrincipal : Form
       // nbFichiers starts at the entry count and drops by one per successful extraction. With 5
       // entries and 2 failures it ends at 2, which is below 5, so the status reads as partial
       // failure. If it stays at 5, nothing was extracted and the status reads as complete failure.
-      foreach (var nomFichier in archive.Entries)
+      foreach (var entrée in archive.Entries)
       {
-        string cheminEtNomFichier = Path.Combine(répertoireBackup, nomFichier.Name);
+        string cheminEtNomFichier = Path.Combine(répertoireBackup, entrée.Name);
         try
         {
-          nomFichier.ExtractToFile(cheminEtNomFichier, overwrite: true);
+          entrée.ExtractToFile(cheminEtNomFichier, overwrite: true);
           // Taking each extracted path out of the before-restore list leaves only files that the
           // backup does not contain. Those leftovers are the ones deleted further down.
           fichiersCellierAvant.Remove(cheminEtNomFichier);
@@ -196,7 +196,7 @@ public partial class FormulairePrincipal : Form
           // Impossible à extraire, probablement le cellier actuel qui ne peut être écrasé
           // du fait qu'il est encore ouvert à partir de cette application
           //
-          listeFichiersErrones += (listeFichiersErrones.Length > 0 ? ", " : "") + nomFichier.Name;
+          listeFichiersErrones += (listeFichiersErrones.Length > 0 ? ", " : "") + entrée.Name;
           réussi = false;
         }
       }
@@ -459,7 +459,7 @@ public partial class FormulairePrincipal : Form
     hintMarqueeText = hintMarqueeText.Substring(1) + caractèreEnTête;
     hintToolStripStatusLabel.Text = hintMarqueeText;
   }
-  private int MeasurerLargeurRequise(Font police, string? texte)
+  private int mesurerLargeurRequise(Font police, string? texte)
   {
     if (texte == null) return 0;
     // An unbounded size lets the measurement return the text's full natural width.
@@ -467,7 +467,7 @@ public partial class FormulairePrincipal : Form
   }
   private void activerEffetMarqueeHintAuBesoin()
   {
-    bool requiertEffet = MeasurerLargeurRequise(hintToolStripStatusLabel.Font, hintOriginalText) >
+    bool requiertEffet = mesurerLargeurRequise(hintToolStripStatusLabel.Font, hintOriginalText) >
                          hintToolStripStatusLabel.Size.Width;
     // When the scroll timer already matches the need for scrolling, the timers are left as they
     // are.

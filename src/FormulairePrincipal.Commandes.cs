@@ -178,7 +178,7 @@ namespace DraroNo
         /// </summary>
         /// <param name="sender">Source de l'évènement.</param>
         /// <param name="e">Arguments.</param>
-        private void acquisitionssDataGridView_CellDoubleClick(object? sender, DataGridViewCellEventArgs e)
+        private void acquisitionsDataGridView_CellDoubleClick(object? sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
                 éditerAcquisition(acquisitionsDataGridView.Rows[e.RowIndex].DataBoundItem as Carte);
@@ -220,13 +220,12 @@ namespace DraroNo
             int gaugeX = e.CellBounds.X + gaugeMargin;
             int gaugeY = e.CellBounds.Y + 4;
             int gaugeW = e.CellBounds.Width - (2 * gaugeMargin);
-            int gaugeH2 = e.CellBounds.Height / 2 - 4;
             // The pointer is centred on the gauge position nv/3 of the width; gaugeMargin reserves
             // half a pointer width on each side so it stays inside the cell at both ends. Example:
             // gaugeX 10, gaugeW 90, nv 1, pointerW 8 gives 10 + 30 - 4 = 36.
             int pointerX = (int)Math.Round((gaugeX + ((nv / 3.0) * gaugeW)) - (pointerW / 2.0f));
             int pointerY = gaugeY + gaugeH;
-            e.Graphics.DrawImage(gauge, gaugeX, gaugeY, gaugeW, gaugeH2);
+            e.Graphics.DrawImage(gauge, gaugeX, gaugeY, gaugeW, gaugeH);
             e.Graphics.DrawImage(pointer, pointerX, pointerY, pointerW, gaugeH);
             // Marking the event handled stops the grid from painting the cell's default content
             // over the gauge.
@@ -531,20 +530,20 @@ namespace DraroNo
                 Utilitaires.Localiser(89, "Archiver un vin"),
                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 return;
-            string cv2 = vin.EnChaîneArchivage();
+            string fiche = vin.EnChaîneArchivage();
             Évaluation? évaluation = Cellier.GetÉvaluation(vin.IdÉvaluation);
             if (évaluation is not null)
-                cv2 += "\u001D" + évaluation.EnChaîneArchivage();
+                fiche += Utilitaires.DélimiteurDeSérialisation2 + évaluation.EnChaîneArchivage();
             bool résultat;
             // A wine already holding an archive index replaces its entry; otherwise a new entry is
             // added and its index stored on the wine.
             if (vin.IndexArchives is not null)
-                résultat = DépôtArchives.Remplacer(vin.IndexArchives.Value, cv2);
+                résultat = DépôtArchives.Remplacer(vin.IndexArchives.Value, fiche);
             else
             {
                 // Success also requires the store to return an index, since it is saved on the
                 // wine for later replacement.
-                résultat = DépôtArchives.Ajouter(cv2, out int? index) && index is not null;
+                résultat = DépôtArchives.Ajouter(fiche, out int? index) && index is not null;
                 vin.IndexArchives = index;
             }
             if (résultat)
