@@ -70,7 +70,7 @@ public partial class FormulaireArchives : Form
         for (var c = 0; c < archives.Count; c++) {
             var data = archives.Récupérer(c);
             if (data != null) {
-                var dataSplit = data.Split('\x1D').ToList();
+                var dataSplit = data.Split(Utilitaires.DélimiteurDeSérialisation2).ToList();
                 if (dataSplit.Count > 0) {
                     var nvin = new Definitions.Vin(null);
                     if (nvin.DeChaîneArchivage(dataSplit[0])) {
