@@ -202,11 +202,11 @@ public static class Utilitaires
     byte[] compressé;
 
     using (var original = new MemoryStream(Encoding.UTF8.GetBytes(chaîne)))
-    using (var resultat = new MemoryStream())
+    using (var résultat = new MemoryStream())
     {
-      using (var compresseur = new DeflateStream(resultat, CompressionLevel.Optimal, true))
+      using (var compresseur = new DeflateStream(résultat, CompressionLevel.Optimal, true))
         original.CopyTo(compresseur);
-      compressé = resultat.ToArray();
+      compressé = résultat.ToArray();
     }
 
     return Convert.ToBase64String(compressé);
@@ -253,15 +253,15 @@ public static class Utilitaires
 
   public static string SupprimerCaractèresAccentués(string s)                           // Supprime toutes les lettres accentuées d'une chaîne
   {
-    const string accentues = "àÀâÂäÄéÉèÈêÊëËîÎïÏôÔöÖùÙûÛüÜ";
-    const string nonAccentues = "aAaAaAeEeEeEeEiIiIoOoOuUuUuU";
+    const string accentués = "àÀâÂäÄéÉèÈêÊëËîÎïÏôÔöÖùÙûÛüÜ";
+    const string nonAccentués = "aAaAaAeEeEeEeEiIiIoOoOuUuUuU";
 
     var sb = new StringBuilder();
 
     foreach (var c in s)
     {
-      var index = accentues.IndexOf(c);
-      sb.Append(index == -1 ? c : nonAccentues[index]);
+      var index = accentués.IndexOf(c);
+      sb.Append(index == -1 ? c : nonAccentués[index]);
     }
 
     return sb.ToString();
@@ -310,11 +310,11 @@ public static class Utilitaires
 
     pays = SupprimerCaractèresAccentués(pays).ToLower();                                // Vérifier sans accents ni majuscules
 
-    foreach (var village in Localisation.Traduction.PaysDuMonde)
+    foreach (var entrée in Localisation.Traduction.PaysDuMonde)
     {
-      if (pays == SupprimerCaractèresAccentués(village.Value.Nom).ToLower())
+      if (pays == SupprimerCaractèresAccentués(entrée.Value.Nom).ToLower())
       {
-        return village.Key;
+        return entrée.Key;
       }
     }
 
@@ -589,9 +589,9 @@ public static class Utilitaires
   {
     get
     {
-      var camin = Path.GetDirectoryName(Application.ExecutablePath);
-      if (camin == null) return null;
-      return $"{camin}\\Localisation\\";
+      var chemin = Path.GetDirectoryName(Application.ExecutablePath);
+      if (chemin == null) return null;
+      return $"{chemin}\\Localisation\\";
     }
   }
 
@@ -599,9 +599,9 @@ public static class Utilitaires
   {
     get
     {
-      var camin = Path.GetDirectoryName(Application.ExecutablePath);
-      if (camin == null) return null;
-      return $"{camin}\\Data\\";
+      var chemin = Path.GetDirectoryName(Application.ExecutablePath);
+      if (chemin == null) return null;
+      return $"{chemin}\\Data\\";
     }
   }
 }
