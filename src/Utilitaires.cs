@@ -166,13 +166,11 @@ public static class Utilitaires
   {
     var wd = img.Width;
     var ht = img.Height;
-    var scale = 0f;
-    var yScale = 0f;
 
     var xScale = (float) sz.Width / wd;
-      yScale = (float) sz.Height / ht;
+    var yScale = (float) sz.Height / ht;
 
-    scale = Math.Min(xScale, yScale);
+    var scale = Math.Min(xScale, yScale);
 
     var width = (int) (wd * scale);
     var height = (int) (ht * scale);
@@ -464,7 +462,6 @@ public static class Utilitaires
   public static bool AfficherAdresseWeb(Uri uri)                                        // Lance le navigateur sur une URL
   {
     var succès = true;
-    var uri2 = uri.ToString();
 
     try
     {
@@ -512,7 +509,7 @@ public static class Utilitaires
       }
 
       var chaîne = string.Join(",", new object[] { location.X, location.Y, taille.Width, taille.Height }); // Conversion en string
-      Properties.Settings.Default[$"{formulaire.GetType().Name}"] = chaîne;
+      Properties.Settings.Default[formulaire.GetType().Name] = chaîne;
       Properties.Settings.Default.Save();
       return true;
     }
@@ -526,7 +523,7 @@ public static class Utilitaires
   {
     try
     {
-      var chaîne = (string?)Properties.Settings.Default[$"{formulaire.GetType().Name}"];
+      var chaîne = (string?)Properties.Settings.Default[formulaire.GetType().Name];
 
       if (chaîne == null || chaîne.Length == 0)
       {

@@ -415,7 +415,7 @@ public class Cellier
         }
 
         // Stocker dans le casier l'id du vin et l'id de l'aquisition du vin
-        casiers[(int)indexDeCasier].Stocker(vin.Id, acquisition?.Id ?? null);
+        casiers[(int)indexDeCasier].Stocker(vin.Id, acquisition?.Id);
         casiers[(int)indexDeCasier].Consigner(OpérationsCasier.TypeOpération.Entrée, string.Format(Utilitaires.Localiser(228, "Bouteille insérée [{0}]"), vin.Id));
 
         // Enregister le vin, l'acquisition du vin et l'évaluation du vin
