@@ -91,20 +91,20 @@ namespace DraroNo.Cartes
         /// </summary>
         public int? NomPropriétéEnIndex(string nomPropriété)
         {
-            PropertyInfo[]? proprietés = GetType().GetProperties();
-            if (proprietés == null) return null;
+            PropertyInfo[]? propriétés = GetType().GetProperties();
+            if (propriétés == null) return null;
 
-            for (int i = 0; i < proprietés.Length; i++) if (proprietés[i].Name == nomPropriété) return i;
+            for (int i = 0; i < propriétés.Length; i++) if (propriétés[i].Name == nomPropriété) return i;
 
             return null;
         }
 
         public string? IndexEnNomPropriété(int index)
         {
-            PropertyInfo[]? proprietés = GetType().GetProperties();
-            if (proprietés == null) return null;
+            PropertyInfo[]? propriétés = GetType().GetProperties();
+            if (propriétés == null) return null;
 
-            if ((index >= 0) && (index < proprietés.Length)) return proprietés[index].Name;
+            if ((index >= 0) && (index < propriétés.Length)) return propriétés[index].Name;
 
             return null;
         }

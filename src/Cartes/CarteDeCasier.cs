@@ -176,34 +176,34 @@ namespace DraroNo.Cartes
                 case "Appellation": cetteValeurStr = Appellation; thatValeurStr = that.Appellation; break;
                 case "Couleur": cetteValeurStr = Couleur; thatValeurStr = that.Couleur; break;
 				case "Évolution":
-					bool éval_F = true;
+					bool évolutionsNégatives = true;
                     if (int.TryParse(Utilitaires.SupprimerCaractèresHorsNombres(Évolution), out int thisÉvol))
                     {
 						// The prefix "-" sorts before "0", so negative values come before
 						// non-negative ones, and padding orders the magnitudes.
 						cetteValeurStr = (thisÉvol < 0 ? "-" : "0") + Math.Abs(thisÉvol).ToString().PadLeft(8, '0');
-                        éval_F = éval_F && thisÉvol < 0;
+                        évolutionsNégatives = évolutionsNégatives && thisÉvol < 0;
                     }
 					else
 					{
 						cetteValeurStr = Évolution;
-						éval_F = false;
+						évolutionsNégatives = false;
 					}
 
 					if (int.TryParse(Utilitaires.SupprimerCaractèresHorsNombres(that.Évolution), out int thatÉvol))
 					{
 						thatValeurStr = (thatÉvol < 0 ? "-" : "0") + Math.Abs(thatÉvol).ToString().PadLeft(8, '0');
-						éval_F = éval_F && thatÉvol < 0;
+						évolutionsNégatives = évolutionsNégatives && thatÉvol < 0;
 					}
 					else
 					{
 						thatValeurStr = that.Évolution;
-						éval_F = false;
+						évolutionsNégatives = false;
 					}
 
 					// When both values are negative, a larger magnitude means a smaller number, so
 					// the operands are swapped to put the string order back in numeric order.
-					if (éval_F)
+					if (évolutionsNégatives)
 					{
 						string tempStr = thatValeurStr;
 						thatValeurStr = cetteValeurStr;

@@ -49,8 +49,8 @@ namespace DraroNo.Definitions
                 if (!int.TryParse(r.Substring(0, j), out rId))
                     continue;
 
-                string region = r.Substring(j + 1);
-                this.régions.Add(rId, region);
+                string région = r.Substring(j + 1);
+                this.régions.Add(rId, région);
             }
         }
 

@@ -24,7 +24,7 @@ namespace DraroNo.Definitions
             {
                 get
                 {
-                    string idéal = date.ToString("yyyy-MM-dd HH:mm");
+                    string dateStr = date.ToString("yyyy-MM-dd HH:mm");
                     string description;
                     // Argument counts must match the placeholders of each message: 2 for Caser,
                     // Libérer and Restaurer, 3 for Déplacer and 4 for Permuter. Otherwise
@@ -52,7 +52,7 @@ namespace DraroNo.Definitions
                             description = Utilitaires.Localiser(368, "Opération invalide");
                             break;
                     }
-                    return string.Format("{0}  {1}", idéal, description);
+                    return string.Format("{0}  {1}", dateStr, description);
                 }
             }
             private bool complétée;
@@ -205,8 +205,8 @@ namespace DraroNo.Definitions
         /// </summary>
         public int Ajouter(Tâches.TypeOpération opération, List<string> arguments, bool complétée = false)
         {
-            Tâches.Tâche tache = new Tâches.Tâche(DateTime.Now, opération, arguments, complétée);
-            listeDeTâches.Add(tache);
+            Tâches.Tâche tâche = new Tâches.Tâche(DateTime.Now, opération, arguments, complétée);
+            listeDeTâches.Add(tâche);
             listeDeTâches.Sort();
             LimiterNombreDeTâches();
             return listeDeTâches.Count();
