@@ -121,12 +121,12 @@ namespace DraroNo.Definitions
 			List<string> valeursNettoyées = new List<string>();
 			foreach (string valeur in valeurs) valeursNettoyées.Add(Utilitaires.Nettoyer(valeur, true));
 
-			return String.Join('\x1e', valeursNettoyées.ToArray());
+			return String.Join(Utilitaires.DélimiteurDeSérialisation1, valeursNettoyées.ToArray());
 		}
 
 		public bool FromString(string contenu)
 		{
-			List<string> valeurs = contenu.Split('\x1e').ToList();
+			List<string> valeurs = contenu.Split(Utilitaires.DélimiteurDeSérialisation1).ToList();
 
 			try
 			{

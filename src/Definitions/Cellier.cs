@@ -864,12 +864,12 @@ public class Cellier
             var kvp = vins.ElementAt(i);
             // A record is the key, the inner separator, then the payload. FromString cuts at the
             // first inner separator, so the key must never contain it.
-            sbVins.Append(kvp.Key + '\x01E' + kvp.Value.ToString(true, true, true));
+            sbVins.Append(kvp.Key + Utilitaires.DélimiteurDeSérialisation1 + kvp.Value.ToString(true, true, true));
             // Records are joined without a trailing separator. A trailing separator would leave an
             // empty record, which stops the reading loop early.
             if (i < vins.Count - 1)
             {
-                sbVins.Append('\x01D');
+                sbVins.Append(Utilitaires.DélimiteurDeSérialisation2);
             }
         }
 
@@ -877,10 +877,10 @@ public class Cellier
         for (int i = 0; i < acquisitions.Count; i++)
         {
             var kvp = acquisitions.ElementAt(i);
-            sbAcqus.Append(kvp.Key + '\x01E' + kvp.Value.ToString(true));
+            sbAcqus.Append(kvp.Key + Utilitaires.DélimiteurDeSérialisation1 + kvp.Value.ToString(true));
             if (i < acquisitions.Count - 1)
             {
-                sbAcqus.Append('\x01D');
+                sbAcqus.Append(Utilitaires.DélimiteurDeSérialisation2);
             }
         }
 
@@ -888,10 +888,10 @@ public class Cellier
         for (int i = 0; i < évaluations.Count; i++)
         {
             var kvp = évaluations.ElementAt(i);
-            sbEvals.Append(kvp.Key + '\x01E' + kvp.Value.ToString(true));
+            sbEvals.Append(kvp.Key + Utilitaires.DélimiteurDeSérialisation1 + kvp.Value.ToString(true));
             if (i < évaluations.Count - 1)
             {
-                sbEvals.Append('\x01D');
+                sbEvals.Append(Utilitaires.DélimiteurDeSérialisation2);
             }
         }
 
@@ -901,7 +901,7 @@ public class Cellier
             sbCasiers.Append(casiers[i].ToString());
             if (i < casiers.Count - 1)
             {
-                sbCasiers.Append('\x01D');
+                sbCasiers.Append(Utilitaires.DélimiteurDeSérialisation2);
             }
         }
 
@@ -911,15 +911,15 @@ public class Cellier
 
         // Sauvegarder la version du logiciel et les données
         sb.Append(FormulairePropos.Version.ToString(CultureInfo.InvariantCulture));
-        sb.Append('\x1C');
+        sb.Append(Utilitaires.DélimiteurDeSérialisation3);
         sb.Append(sbVins);
-        sb.Append('\x1C');
+        sb.Append(Utilitaires.DélimiteurDeSérialisation3);
         sb.Append(sbAcqus);
-        sb.Append('\x1C');
+        sb.Append(Utilitaires.DélimiteurDeSérialisation3);
         sb.Append(sbEvals);
-        sb.Append('\x1C');
+        sb.Append(Utilitaires.DélimiteurDeSérialisation3);
         sb.Append(sbCasiers);
-        sb.Append('\x1C');
+        sb.Append(Utilitaires.DélimiteurDeSérialisation3);
         sb.Append(chaîneTâches);
 
         return sb.ToString();
@@ -936,7 +936,7 @@ public class Cellier
         // purchases, tasting notes, slots and the operation log. A file with four sections or
         // fewer carries no version, so version 1.0 is assumed and its first section is read as the
         // wines.
-        List<string> séquences = contenu.Split('\x1C').ToList();
+        List<string> séquences = contenu.Split(Utilitaires.DélimiteurDeSérialisation3).ToList();
 
         int i = 0;
 
@@ -948,14 +948,14 @@ public class Cellier
         Utilitaires.VersionCellierLu = versionCellier;
 
         // Vins
-        List<string> vins = séquences[i++].Split('\x01D').ToList();
+        List<string> vins = séquences[i++].Split(Utilitaires.DélimiteurDeSérialisation2).ToList();
         this.vins.Clear();
         foreach (string vinString in vins)
         {
             // Each record is "key, inner separator, payload". Only the first inner separator
             // splits it, so the payload may contain more of them. A record with no separator stops
             // the loop; splitting an empty section yields exactly one such record.
-            int indexDeSplit = vinString.IndexOf('\x01E');
+            int indexDeSplit = vinString.IndexOf(Utilitaires.DélimiteurDeSérialisation1);
             if (indexDeSplit < 0)
             {
                 break;
@@ -970,11 +970,11 @@ public class Cellier
         }
 
         // Acquisitions
-        List<string> acqus = séquences[i++].Split('\x01D').ToList();
+        List<string> acqus = séquences[i++].Split(Utilitaires.DélimiteurDeSérialisation2).ToList();
         acquisitions.Clear();
         foreach (string acquString in acqus)
         {
-            int indexDeSplit = acquString.IndexOf('\x01E');
+            int indexDeSplit = acquString.IndexOf(Utilitaires.DélimiteurDeSérialisation1);
             if (indexDeSplit < 0)
             {
                 break;
@@ -987,11 +987,11 @@ public class Cellier
         }
 
         // Évaluations
-        List<string> evals = séquences[i++].Split('\x01D').ToList();
+        List<string> evals = séquences[i++].Split(Utilitaires.DélimiteurDeSérialisation2).ToList();
         évaluations.Clear();
         foreach (string évaluString in evals)
         {
-            int indexDeSplit = évaluString.IndexOf('\x01E');
+            int indexDeSplit = évaluString.IndexOf(Utilitaires.DélimiteurDeSérialisation1);
             if (indexDeSplit < 0)
             {
                 break;
@@ -1004,7 +1004,7 @@ public class Cellier
         }
 
         // Casiers
-        List<string> casiers = séquences[i++].Split('\x01D').ToList();
+        List<string> casiers = séquences[i++].Split(Utilitaires.DélimiteurDeSérialisation2).ToList();
         this.casiers.Clear();
         foreach (string casierString in casiers)
         {

@@ -89,11 +89,11 @@ namespace DraroNo.Definitions
                 foreach (string p in segments)
                     l.Add(Utilitaires.Nettoyer(p, true));
 
-                return string.Join((char)0x1B, l.ToArray()); // On suppose que ce caractère ne sera jamais utilisé
+                return string.Join(Utilitaires.DélimiteurDeSérialisation0, l.ToArray()); // On suppose que ce caractère ne sera jamais utilisé
             }
             public bool FromString(string contenu)
             {
-                List<string> segments = contenu.Split((char)0x1B).ToList();
+                List<string> segments = contenu.Split(Utilitaires.DélimiteurDeSérialisation0).ToList();
                 try
                 {
                     int i = 0;
@@ -165,7 +165,7 @@ namespace DraroNo.Definitions
                 m.Add(Utilitaires.Nettoyer(t, true));
             }
 
-            return string.Join((char)0x1E, m.ToArray()); // On suppose que ce caractère ne sera jamais utilisé
+            return string.Join(Utilitaires.DélimiteurDeSérialisation1, m.ToArray()); // On suppose que ce caractère ne sera jamais utilisé
         }
         /// <summary>
         /// Clears the current list before parsing. An empty string gives an empty list and counts
@@ -178,7 +178,7 @@ namespace DraroNo.Definitions
             if (contenu.Trim().Length == 0)
                 return true;
 
-            List<string> segments = contenu.Split((char)0x1E).ToList();
+            List<string> segments = contenu.Split(Utilitaires.DélimiteurDeSérialisation1).ToList();
             try
             {
                 int i = 0;

@@ -405,7 +405,7 @@ namespace DraroNo.Definitions
                 lst2.Add(Utilitaires.Nettoyer(s, true));
             // Empty strings stand for null values. This is why FromString turns empty text tokens
             // back into null.
-            return string.Join((char)0x1E, lst2.ToArray());
+            return string.Join(Utilitaires.DélimiteurDeSérialisation1, lst2.ToArray());
         }
 
         /// <summary>Modifie le contenu du vin en fonction des valeurs de la chaîne de sérialisation reçue en paramètre.</summary>
@@ -415,7 +415,7 @@ namespace DraroNo.Definitions
         public bool FromString(string contenu, bool avecIdentificateurs = false, bool avecImages = true, bool avecInfoArchives = true)
         {
             // séparer la chaîne de désérialization des valeurs à leurs jetons respectifs
-            List<string> lst = contenu.Split((char)0x1E).ToList();
+            List<string> lst = contenu.Split(Utilitaires.DélimiteurDeSérialisation1).ToList();
             // The current version is assumed unless the token count shows the older layout.
             double ver = FormulairePropos.Version;
             // (une chaîne comptant un jeton de moins que prévu provient de la version 1.2,

@@ -181,7 +181,7 @@ namespace DraroNo.Definitions
             // separator joins the fields.
             foreach (string valeur in valeurs) valeursNettoyées.Add(Utilitaires.Nettoyer(valeur, true));
 
-            return String.Join('\x1e', valeursNettoyées.ToArray());
+            return String.Join(Utilitaires.DélimiteurDeSérialisation1, valeursNettoyées.ToArray());
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace DraroNo.Definitions
         /// </summary>
         public bool FromString(string contenu, bool avecIdentificateurs = false)
         {
-            List<string> valeurs = contenu.Split(new char[] {'\x1e'}).ToList();
+            List<string> valeurs = contenu.Split(new char[] {Utilitaires.DélimiteurDeSérialisation1}).ToList();
 
             try
             {
