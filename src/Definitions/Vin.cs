@@ -458,15 +458,15 @@ namespace DraroNo.Definitions
                 température = lst[i].Length > 0 ? lst[i] : null; i++;
                 // Unlike the vintage and country, these numeric fields use Parse. Non-numeric text
                 // throws, so the whole read fails through the catch.
-                degréAlcool = lst[i].Length == 0 ? (double?)null : Utilitaires.ParseEnDouble(lst[i]); i++;
-                tauxSucre = lst[i].Length == 0 ? (double?)null : Utilitaires.ParseEnDouble(lst[i]); i++;
-                format = lst[i].Length == 0 ? (int?)null : int.Parse(lst[i]); i++;
-                débutApogée = lst[i].Length == 0 ? (int?)null : int.Parse(lst[i]); i++;
-                finApogée = lst[i].Length == 0 ? (int?)null : int.Parse(lst[i]); i++;
+                degréAlcool = lst[i].Length == 0 ? null : Utilitaires.ParseEnDouble(lst[i]); i++;
+                tauxSucre = lst[i].Length == 0 ? null : Utilitaires.ParseEnDouble(lst[i]); i++;
+                format = lst[i].Length == 0 ? null : int.Parse(lst[i]); i++;
+                débutApogée = lst[i].Length == 0 ? null : int.Parse(lst[i]); i++;
+                finApogée = lst[i].Length == 0 ? null : int.Parse(lst[i]); i++;
                 // The integer is cast to the enum without a range check, so an unknown number is
                 // kept as an undefined enum value.
-                couleur = lst[i].Length == 0 ? (Vin.TypeCouleur?)null : (Vin.TypeCouleur)int.Parse(lst[i]); i++;
-                catégorie = lst[i].Length == 0 ? (Vin.TypeCatégorie?)null : (Vin.TypeCatégorie)int.Parse(lst[i]); i++;
+                couleur = lst[i].Length == 0 ? null : (Vin.TypeCouleur)int.Parse(lst[i]); i++;
+                catégorie = lst[i].Length == 0 ? null : (Vin.TypeCatégorie)int.Parse(lst[i]); i++;
                 if (avecImages)
                 {
                     // What a label token holds (an index or image data) depends on the
@@ -477,7 +477,7 @@ namespace DraroNo.Definitions
                 }
                 if (avecInfoArchives)
                 {
-                    indexArchives = lst[i].Length == 0 ? (int?)null : int.Parse(lst[i]); i++;
+                    indexArchives = lst[i].Length == 0 ? null : int.Parse(lst[i]); i++;
                     estRestauré = lst[i] == "1"; i++;
                 }
                 return true;

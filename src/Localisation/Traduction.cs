@@ -591,7 +591,7 @@ namespace DraroNo.Localisation
             // Parsing is exact, so the input must match the whole pattern: with "dd/MM/yyyy",
             // "5/3/2024" fails because of the single digits.
             bool bStatus = DateTime.TryParseExact(dateStr, avecJour? FORMAT_DATE_AVEC_JOUR : FORMAT_DATE, languageFormat, DateTimeStyles.None, out DateTime dtValue);
-            date = bStatus ? dtValue : (DateTime?)null;
+            date = bStatus ? dtValue : null;
             return bStatus;
         }
 
