@@ -357,19 +357,19 @@ public static class Utilitaires
 
   #region Localisation
 
-  public static string Localiser(int code, string? defaut = null)                       // Traduire une chaîne de caractères à partir de son ord dans la base de localisation
+  public static string Localiser(int code, string? défaut = null)                       // Traduire une chaîne de caractères à partir de son ord dans la base de localisation
   {
     var localisé = Localisation.Traduction.LocaliserParClé($"String.{code:D4}");
     if (localisé != null) return localisé;
-    if (defaut != null) return defaut;
+    if (défaut != null) return défaut;
     return "";
   }
 
-  public static string Localiser(string texte, string? defaut = null)                   // Traduire une chaîne de caractères par le texte source
+  public static string Localiser(string texte, string? défaut = null)                   // Traduire une chaîne de caractères par le texte source
   {
     var localisé = Localisation.Traduction.LocaliserParClé($"Literal.{SuiteDeMotsEnPhrase(texte)}");
     if (localisé != null) return localisé;
-    if (defaut != null) return defaut;
+    if (défaut != null) return défaut;
     return "";
   }
 
