@@ -166,13 +166,11 @@ public static class Utilitaires
   {
     var wd = img.Width;
     var ht = img.Height;
-    var scale = 0f;
-    var yScale = 0f;
 
     var xScale = (float) sz.Width / wd;
-      yScale = (float) sz.Height / ht;
+    var yScale = (float) sz.Height / ht;
 
-    scale = Math.Min(xScale, yScale);
+    var scale = Math.Min(xScale, yScale);
 
     var width = (int) (wd * scale);
     var height = (int) (ht * scale);
@@ -202,11 +200,11 @@ public static class Utilitaires
     byte[] compressé;
 
     using (var original = new MemoryStream(Encoding.UTF8.GetBytes(chaîne)))
-    using (var resultat = new MemoryStream())
+    using (var résultat = new MemoryStream())
     {
-      using (var compresseur = new DeflateStream(resultat, CompressionLevel.Optimal, true))
+      using (var compresseur = new DeflateStream(résultat, CompressionLevel.Optimal, true))
         original.CopyTo(compresseur);
-      compressé = resultat.ToArray();
+      compressé = résultat.ToArray();
     }
 
     return Convert.ToBase64String(compressé);
@@ -253,15 +251,15 @@ public static class Utilitaires
 
   public static string SupprimerCaractèresAccentués(string s)                           // Supprime toutes les lettres accentuées d'une chaîne
   {
-    const string accentues = "àÀâÂäÄéÉèÈêÊëËîÎïÏôÔöÖùÙûÛüÜ";
-    const string nonAccentues = "aAaAaAeEeEeEeEiIiIoOoOuUuUuU";
+    const string accentués = "àÀâÂäÄéÉèÈêÊëËîÎïÏôÔöÖùÙûÛüÜ";
+    const string nonAccentués = "aAaAaAeEeEeEeEiIiIoOoOuUuUuU";
 
     var sb = new StringBuilder();
 
     foreach (var c in s)
     {
-      var index = accentues.IndexOf(c);
-      sb.Append(index == -1 ? c : nonAccentues[index]);
+      var index = accentués.IndexOf(c);
+      sb.Append(index == -1 ? c : nonAccentués[index]);
     }
 
     return sb.ToString();
@@ -310,11 +308,11 @@ public static class Utilitaires
 
     pays = SupprimerCaractèresAccentués(pays).ToLower();                                // Vérifier sans accents ni majuscules
 
-    foreach (var village in Localisation.Traduction.PaysDuMonde)
+    foreach (var entrée in Localisation.Traduction.PaysDuMonde)
     {
-      if (pays == SupprimerCaractèresAccentués(village.Value.Nom).ToLower())
+      if (pays == SupprimerCaractèresAccentués(entrée.Value.Nom).ToLower())
       {
-        return village.Key;
+        return entrée.Key;
       }
     }
 
@@ -359,19 +357,19 @@ public static class Utilitaires
 
   #region Localisation
 
-  public static string Localiser(int code, string? defaut = null)                       // Traduire une chaîne de caractères à partir de son ord dans la base de localisation
+  public static string Localiser(int code, string? défaut = null)                       // Traduire une chaîne de caractères à partir de son ord dans la base de localisation
   {
     var localisé = Localisation.Traduction.LocaliserParClé($"String.{code:D4}");
     if (localisé != null) return localisé;
-    if (defaut != null) return defaut;
+    if (défaut != null) return défaut;
     return "";
   }
 
-  public static string Localiser(string texte, string? defaut = null)                   // Traduire une chaîne de caractères par le texte source
+  public static string Localiser(string texte, string? défaut = null)                   // Traduire une chaîne de caractères par le texte source
   {
     var localisé = Localisation.Traduction.LocaliserParClé($"Literal.{SuiteDeMotsEnPhrase(texte)}");
     if (localisé != null) return localisé;
-    if (defaut != null) return defaut;
+    if (défaut != null) return défaut;
     return "";
   }
 
@@ -464,7 +462,6 @@ public static class Utilitaires
   public static bool AfficherAdresseWeb(Uri uri)                                        // Lance le navigateur sur une URL
   {
     var succès = true;
-    var uri2 = uri.ToString();
 
     try
     {
@@ -512,7 +509,7 @@ public static class Utilitaires
       }
 
       var chaîne = string.Join(",", new object[] { location.X, location.Y, taille.Width, taille.Height }); // Conversion en string
-      Properties.Settings.Default[$"{formulaire.GetType().Name}"] = chaîne;
+      Properties.Settings.Default[formulaire.GetType().Name] = chaîne;
       Properties.Settings.Default.Save();
       return true;
     }
@@ -526,7 +523,7 @@ public static class Utilitaires
   {
     try
     {
-      var chaîne = (string?)Properties.Settings.Default[$"{formulaire.GetType().Name}"];
+      var chaîne = (string?)Properties.Settings.Default[formulaire.GetType().Name];
 
       if (chaîne == null || chaîne.Length == 0)
       {
@@ -589,9 +586,9 @@ public static class Utilitaires
   {
     get
     {
-      var camin = Path.GetDirectoryName(Application.ExecutablePath);
-      if (camin == null) return null;
-      return $"{camin}\\Localisation\\";
+      var chemin = Path.GetDirectoryName(Application.ExecutablePath);
+      if (chemin == null) return null;
+      return $"{chemin}\\Localisation\\";
     }
   }
 
@@ -599,9 +596,9 @@ public static class Utilitaires
   {
     get
     {
-      var camin = Path.GetDirectoryName(Application.ExecutablePath);
-      if (camin == null) return null;
-      return $"{camin}\\Data\\";
+      var chemin = Path.GetDirectoryName(Application.ExecutablePath);
+      if (chemin == null) return null;
+      return $"{chemin}\\Data\\";
     }
   }
 }
