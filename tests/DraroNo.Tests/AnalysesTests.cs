@@ -62,6 +62,7 @@ public class AnalysesTests
     [Fact]
     public void AideFerméeParLUsagerSeRouvre()
     {
+        Modales.RelancerNavigateur();
         FormulaireAide.Afficher((string?)null);
         FormulaireAide premier = FormulaireAide.Instance;
         premier.Close();
@@ -89,6 +90,7 @@ public class AnalysesTests
     [Fact]
     public void AideTrouveSaPageParDéfautEtUnavailSinon()
     {
+        Modales.RelancerNavigateur();
         FormulaireAide.Afficher((string?)null);
         Assert.Equal("00006", FormulaireAide.Instance.CodeFichier);
         Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath)!, "Web", "fr", "documentation", "unavail.html")));

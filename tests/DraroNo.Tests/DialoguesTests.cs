@@ -65,6 +65,7 @@ public class DialoguesTests : FenêtreDeTest
     [Fact]
     public void Aide_SélectionneLaPageDuDialogueEtLeDialogueDeDémarrageLOffre()
     {
+        Modales.RelancerNavigateur();
         string? code = null, entrée = null;
         Menu<FormulaireDimensionCellier>("outilsRedimensionnerCellierToolStripMenuItem_Click", f =>
         {

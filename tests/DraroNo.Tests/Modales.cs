@@ -30,4 +30,13 @@ static class Modales
         finally { SynchronizationContext.SetSynchronizationContext(contexte); }
         return titres;
     }
+
+    /// <summary>
+    /// Sous Mono, la fin de tout WebBrowser (un rapport fermé) arrête le moteur de navigateur des autres
+    /// jusqu'à la création du suivant (README) : l'aide qu'un test précédent a créée sans l'afficher
+    /// naviguerait sans moteur. Un navigateur neuf, gardé en vie, le relance avant un test de l'aide.
+    /// </summary>
+    public static void RelancerNavigateur() => navigateurs.Add(new WebBrowser());
+
+    private static readonly List<WebBrowser> navigateurs = [];
 }
