@@ -663,7 +663,7 @@ namespace DraroNo
 				return;
 			}
 			// The chat URL is handed to explorer so that it opens in the default browser.
-			Process.Start("explorer", urlChat.AbsoluteUri);
+			Process.Start("explorer", "\"" + urlChat.AbsoluteUri + "\"");
 		}
 
 		private void afficherFormulaireRequêteIA(List<Vin> vins)
@@ -685,7 +685,7 @@ namespace DraroNo
 			{
 				return;
 			}
-			Process.Start("explorer", urlChat.AbsoluteUri);
+			Process.Start("explorer", "\"" + urlChat.AbsoluteUri + "\"");
 		}
 
 		private void dataGridView_SelectionChanged(object sender, EventArgs e)

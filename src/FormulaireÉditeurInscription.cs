@@ -1296,7 +1296,7 @@ namespace DraroNo
             }
 
             // Supporte requêtes dont l'adresse contient différents caractères accentués ou non- latins
-            Process.Start("explorer", requêteChatbotIa.AbsoluteUri);
+            Process.Start("explorer", "\"" + requêteChatbotIa.AbsoluteUri + "\"");
         }
 
         #endregion

@@ -465,7 +465,7 @@ public static class Utilitaires
 
     try
     {
-      Process.Start("explorer", uri.AbsoluteUri);                                          // Comme les autres appels du navigateur
+      Process.Start("explorer", "\"" + uri.AbsoluteUri + "\"");                         // Comme les autres appels du navigateur
     }
     catch (System.ComponentModel.Win32Exception noBrowser)
     {

@@ -201,7 +201,7 @@ namespace DraroNo.Formulaires {
                 return;
             }
             // The chatbot URI is opened through explorer, which hands it to the default handler.
-            Process.Start("explorer", uri.AbsoluteUri);
+            Process.Start("explorer", "\"" + uri.AbsoluteUri + "\"");
         }
 
         private class VinItem : IEquatable<VinItem> {

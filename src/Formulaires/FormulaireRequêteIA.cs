@@ -20,8 +20,7 @@ public partial class FormulaireRequêteIA : Form
             string question = questionTextBox.Text.Trim();
             if (question.Length == 0)
                 return null;
-            // EscapeDataString laisse l'apostrophe telle quelle ; échappée, l'adresse passe entière en argument.
-            return new Uri(ADRESSE_CHATBOT + Uri.EscapeDataString(question).Replace("'", "%27"));
+            return new Uri(ADRESSE_CHATBOT + Uri.EscapeDataString(question));
         }
     }
 

@@ -37,14 +37,14 @@ public class InscriptionsTests : FenêtreDeTest
     }
 
     /// <summary>L'adresse que le programme a demandé au navigateur (le stand-in de stubs/bin) d'ouvrir.</summary>
-    static string Adresse(Action action)
+    static string Adresse(Action action, Func<Form, bool>? répondre = null)
     {
         string racine = Path.Combine(Path.GetDirectoryName(typeof(InscriptionsTests).Assembly.Location)!, "..", "..", "..", "..", "..");
         string stubs = Path.GetFullPath(Path.Combine(racine, "stubs", "bin")), urls = Path.GetTempFileName();
         Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
         Environment.SetEnvironmentVariable("DRARONO_URLS", urls);
-        var titres = Modales.Fermer(action);
-        Assert.Empty(titres);
+        var titres = Modales.Fermer(action, répondre);
+        Assert.Equal(répondre == null ? 0 : 1, titres.Count);
         for (int i = 0; i < 100 && new FileInfo(urls).Length == 0; i++) Thread.Sleep(50);
         string texte = File.ReadAllText(urls).Trim();
         File.Delete(urls);
@@ -210,6 +210,22 @@ public class InscriptionsTests : FenêtreDeTest
         Appeler("sélectionnerVin", Vin("Château Témoin").Id);
         string url = Adresse(() => Appeler("vinsCartographierSélectionToolStripMenuItem_Click", fenêtre, EventArgs.Empty));
         Assert.Equal("http://google.com/maps?q=Témoin,+Bordeaux,+France", Uri.UnescapeDataString(url));
+
+        // Une apostrophe avec un accent : l'adresse arrive entière au navigateur, en un seul argument.
+        (Vin("Château Témoin").Producteur, Vin("Château Témoin").Région) = ("Domaine de l'Arlot", "Côte de Nuits");
+        url = Adresse(() => Appeler("vinsCartographierSélectionToolStripMenuItem_Click", fenêtre, EventArgs.Empty));
+        Assert.StartsWith("http://google.com/maps?q=Domaine de l'Arlot,+Côte de Nuits,+", Uri.UnescapeDataString(url));
+    }
+
+    [Fact]
+    public void RequêteIAInfoVin_OuvreLAdresseEntièreDeLaQuestionProposée()
+    {
+        Appeler("sélectionnerVin", Vin("Château Témoin").Id);
+        string url = Adresse(() => Appeler("outilsRequêtesIAInfoVinToolStripMenuItem_Click", fenêtre, EventArgs.Empty),
+            f => { Cliquer(f, "accepterButton"); return true; });
+        Assert.StartsWith("https://chatgpt.com/?q=Que sais-tu du vin Château Témoin", Uri.UnescapeDataString(url));
+        Assert.EndsWith("les plats qu'il accompagne bien.", Uri.UnescapeDataString(url));
+        Assert.True(fenêtre.Visible);
     }
 
     [Fact]
